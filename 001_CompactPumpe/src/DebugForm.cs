@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace CompactPumpe
+{
+    public partial class DebugForm : Form
+    {
+        Communication comm;
+
+        public DebugForm()
+        {
+            InitializeComponent();
+        }
+
+        private void btnReadData_Click(object sender, EventArgs e)
+        {
+            // Sends the frame type held in the hidden txtDataType box.
+            comm.SendFrame(Convert.ToInt32(txtDataType.Text),false);
+        }
+    }
+}
