@@ -5,7 +5,7 @@ namespace CompactPumpe
 {
     public partial class DebugForm : Form
     {
-        Communication comm;
+        Communication.Communication comm;
 
         public DebugForm()
         {

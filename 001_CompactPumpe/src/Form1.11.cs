@@ -38,20 +38,20 @@ namespace CompactPumpe
 
         public static uint StartCount = 0;
         public static uint StartDelayTime = 0;
-        public static bool DataPolling = false;
-        public static bool CalDataRequest = false;
+        public bool DataPolling = false;
+        public bool CalDataRequest = false;
         public static uint TimeStamp = 0;
         public static int TempPressure = 0;
 
-        public static bool STILO_CP10 = false;
-        public static bool STILO_CP20 = false;
-        public static bool STILO_CC20 = false;
+        public static bool SYDAZO_CP10 = false;
+        public static bool SYDAZO_CP20 = false;
+        public static bool SYDAZO_CC20 = false;
 
         public static bool FORCE_DATA = false;
         public static bool SENSOR_LESS_CONTROL = false;
         public static bool CurrentProcessDataCurve = false;
 
-        public static bool CSV_Export = false;
+        public bool CSV_Export = false;
 
         /// <summary>
         /// CorrFactor values are divided by this in the export, so 15000 becomes 1.5.

@@ -13,7 +13,6 @@ using Pabo.Calendar;
 using UsbLibrary;
 using ZedGraph;
 
-using crc_lib_VB;
 using calc_lib_VB;
 using func_lib_VB;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using MonthCalendar;
 using ZedGraph;
 using System.Runtime.CompilerServices;
 

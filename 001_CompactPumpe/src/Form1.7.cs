@@ -7,12 +7,10 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using MonthCalendar;
 using Microsoft.VisualBasic.PowerPacks;
 using Pabo.Calendar;
 using System.Drawing.Printing;
 using System.Xml;
-using FTD2XX_NET;
 using CompactPumpe.Properties;
 
 
@@ -165,7 +163,6 @@ namespace CompactPumpe
         }
 
         //Call on Main thread
-        delegate void Update(int percent, bool NewStatus, bool succes);
         /// <summary>
         /// Runs only on the UI thread. One int carries two phases: 0 to 100 is erasing, and above
         /// 100 is programming with 100 subtracted, so 150 shows "programming 50%". NewStatus wins
