@@ -38,7 +38,7 @@ namespace CompactPumpe
         /// <summary>In degrees Celsius.</summary>
         public ushort BoardTemperature;
         /// <summary>One sample each 0.05 s, in half a bar.</summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 222)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 223)]
         public byte[] Data;
 
         public DataCurve Copy()

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CompactPumpe;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// One Windows Forms thread for all tests: forms are created and read on it, as Program runs them.
+    /// </summary>
+    static class Ui
+    {
+        static readonly Control marshal = Start();
+
+        static Control Start()
+        {
+            string folder = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+            Control control = null;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                // The program reads its files from the folder of the running executable, which
+                // under the test host is the host's folder.
+                foreach (var file in new[] { "lang.xml" })
+                    File.Copy(Path.Combine(folder, file), Path.Combine(Application.StartupPath, file), true);
+                Application.EnableVisualStyles();
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            return control;
+        }
+
+        public static T Run<T>(Func<T> f) => (T)marshal.Invoke(f);
+
+        public static void Do(Action a) => marshal.Invoke(a);
+
+        /// <summary>Lets the UI thread work until the condition holds on it.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        public static Form1 NewForm1()
+        {
+            return Run(() => { var f = new Form1(); f.Show(); return f; });
+        }
+
+        public static void Close(Form form) => Do(() => form.Close());
+
+        /// <summary>A control of the form, by its name.</summary>
+        public static T C<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        /// <summary>A private field of an object, by its name.</summary>
+        public static T F<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+
+        /// <summary>Calls a private method of the form, as its event would.</summary>
+        public static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+    }
+}
