@@ -3,7 +3,10 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Linq;
 using CompactPumpe;
+using PumpStub;
+using UsbLibrary;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -62,6 +65,34 @@ namespace Tests
         }
 
         public static void Close(Form form) => Do(() => form.Close());
+
+        /// <summary>The pump stand-in with the sample pump file, on a free loopback port the program looks at.</summary>
+        public static Pump StartPump(Action<Pump> setup = null)
+        {
+            var pump = new Pump(Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "sample.pump"));
+            pump.Log = TextWriter.Null;
+            setup?.Invoke(pump);
+            pump.Start(0);
+            UsbHidPort.Address = "localhost:" + pump.Port;
+            return pump;
+        }
+
+        /// <summary>Form1 once its start-up with the tool has run through and polling is on.</summary>
+        public static Form1 Connected(Func<bool> more = null)
+        {
+            var form = NewForm1();
+            WaitFor(() => (F<ushort>(form, "DeviceInit") & form.DeviceInit_Done) != 0 && form.DataPolling
+                && C<ListBox>(form, "lstPressungen").Items.Count > 0, 30);
+            return form;
+        }
+
+        /// <summary>Answers the open message box or dialog, as its user would.</summary>
+        public static void Answer(DialogResult result, int seconds = 15)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)) != null, seconds);
+            Do(() => dialog.DialogResult = result);
+        }
 
         /// <summary>A control of the form, by its name.</summary>
         public static T C<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

@@ -52,6 +52,10 @@ namespace UsbLibrary
         public void RegisterHandle(IntPtr handle)
         {
             context = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+            // Device notifications end with the window they were registered for.
+            Control window = Control.FromHandle(handle);
+            if (window != null)
+                window.HandleDestroyed += (s, e) => { if (!window.RecreatingHandle) Dispose(); };
             if (thread != null)
                 return;
             thread = new Thread(Run) { IsBackground = true, Name = "UsbHidPort" };
