@@ -108,6 +108,7 @@ namespace Tests
             var form = Connected();
             try
             {
+                WaitFor(() => Math.Abs(C<AquaGauge>(form, "gaugeVoltage").Value - 16.3f) < 0.01); // after the start sweep
                 pump.Stop();
                 WaitFor(() => !F<bool>(form, "deviceOnline"));
                 Do(() =>
