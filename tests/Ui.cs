@@ -86,13 +86,32 @@ namespace Tests
             return form;
         }
 
-        /// <summary>Answers the open message box or dialog, as its user would.</summary>
-        public static void Answer(DialogResult result, int seconds = 15)
+        /// <summary>The open modal message box or dialog.</summary>
+        public static Form Dialog(int seconds = 15)
         {
             Form dialog = null;
             WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)) != null, seconds);
-            Do(() => dialog.DialogResult = result);
+            return dialog;
         }
+
+        /// <summary>Answers the open message box or dialog, as its user would; a file or folder dialog with the path.</summary>
+        public static void Answer(DialogResult result, int seconds = 15, string path = null)
+        {
+            Form dialog = Dialog(seconds);
+            Do(() =>
+            {
+                var owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
+                if (owner is FolderBrowserDialog folder)
+                    folder.SelectedPath = path;
+                else if (owner is FileDialog file)
+                    file.FileName = path;
+                dialog.DialogResult = result;
+            });
+        }
+
+        /// <summary>Runs a handler of the form as its control's event does, without waiting for the dialogs it opens.</summary>
+        public static void Click(Form form, string handler, object sender = null) =>
+            Do(() => form.BeginInvoke((Action)(() => Call(form, handler, sender, EventArgs.Empty))));
 
         /// <summary>A control of the form, by its name.</summary>
         public static T C<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

@@ -1,0 +1,196 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CompactPumpe;
+using Xunit;
+using static Tests.Ui;
+using Calendar = Pabo.Calendar.MonthCalendar;
+
+namespace Tests
+{
+    public class CycleTests
+    {
+        static string[] Listed(Form1 form) => Run(() => C<ListBox>(form, "lstPressungen").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+
+        static void SelectDay(Form1 form, DateTime day) => Do(() => C<Calendar>(form, "monthCalendar2").SelectDate(day));
+
+        [Fact]
+        public void MonthDayAndCurve()
+        {
+            var pump = StartPump();
+            var form = Connected();
+            try
+            {
+                // Month: the pump's operating days of November are bolded and the newest is selected.
+                Do(() => { var cal = C<Calendar>(form, "monthCalendar2"); cal.ActiveMonth.Year = 2026; cal.ActiveMonth.Month = 11; });
+                WaitFor(() => C<Calendar>(form, "monthCalendar2").SelectedDates.FirstOrDefault() == new DateTime(2026, 11, 26)
+                    && Listed(form).SequenceEqual(new[] { "1223", "1224" }));
+                Assert.Equal(new[] { 5, 12, 19, 26 }, Run(() => form.OperatingDates.Select(d => d.Day).OrderBy(d => d).ToArray()));
+
+                // Day: an operating day lists its cycles, a day without operation empties the list.
+                SelectDay(form, new DateTime(2026, 11, 19));
+                WaitFor(() => Listed(form).SequenceEqual(new[] { "1219", "1220", "1221", "1222" }));
+                SelectDay(form, new DateTime(2026, 11, 20));
+                WaitFor(() => Listed(form).Length == 0);
+
+                // Curve: in bar, in percent for a current-process curve, in newtons with force data.
+                SelectDay(form, new DateTime(2026, 11, 19));
+                WaitFor(() => Listed(form).Length == 4);
+                foreach (var (corr, force, unit) in new[] { (10000u, false, "[bar]"), (0x80002710u, false, "[%]"), (10000u, true, "[N]") })
+                {
+                    var cycle = pump.Cycles.First(c => c.OperatingCounter == 1220);
+                    cycle.CorrFactor = corr;
+                    pump.AddCycle(cycle);
+                    Form1.FORCE_DATA = force;
+                    Do(() => { var list = C<ListBox>(form, "lstPressungen"); list.SelectedIndex = -1; list.SelectedIndex = 1; });
+                    WaitFor(() => C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.YAxis.Title.Text == unit
+                        && C<TextBox>(form, "txtCurveCounter").Text.Contains("1220"));
+                    Do(() =>
+                    {
+                        Assert.NotEmpty(C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList);
+                        Assert.StartsWith(new DateTime(2026, 11, 19).ToShortDateString(), C<TextBox>(form, "txtCurveDate").Text);
+                        Assert.NotEqual("", C<TextBox>(form, "txtCurveMaxPressure").Text);
+                    });
+                }
+            }
+            finally
+            {
+                Form1.FORCE_DATA = false;
+                Close(form);
+                pump.Stop();
+            }
+        }
+
+        [Fact]
+        public void PressAddsTheNewCycleToListAndCalendar()
+        {
+            var pump = StartPump();
+            var form = Connected();
+            try
+            {
+                SelectDay(form, DateTime.Today);
+                WaitFor(() => Listed(form).Length == 0);
+                pump.Press();
+                WaitFor(() => Listed(form).Contains("1235") && form.OperatingDates.Contains(DateTime.Today));
+            }
+            finally
+            {
+                Close(form);
+                pump.Stop();
+            }
+        }
+
+        [Fact]
+        public void SinglePrintShowsThePreview()
+        {
+            var pump = StartPump();
+            var form = Connected();
+            try
+            {
+                Do(() => C<Label>(form, "lblPrintSingle").Enabled = true);
+                Click(form, "printToolStripMenuItem_Click", C<Label>(form, "lblPrintSingle"));
+                var preview = Dialog();
+                Assert.IsType<PrintPreviewDialog>(preview);
+                Answer(DialogResult.Cancel);
+            }
+            finally
+            {
+                Close(form);
+                pump.Stop();
+            }
+        }
+
+        /// <summary>Picks a day in the report's cycle selection and checks its cycles.</summary>
+        static void ChooseCycles(DateTime day, int count)
+        {
+            var selection = (Form2)Dialog();
+            var calendar = C<MonthCalendar>(selection, "monthCalendar1");
+            var list = C<CheckedListBox>(selection, "lstPressungen");
+            WaitFor(() => calendar.BoldedDates.Length > 0);
+            Do(() => { calendar.SetDate(day); Call(selection, "monthCalendar1_DateSelected", calendar, new DateRangeEventArgs(day, day)); });
+            WaitFor(() => list.Items.Count == count);
+            Do(() =>
+            {
+                for (int i = 0; i < count; i++)
+                    list.SetItemChecked(i, true);
+                C<Button>(selection, "btnOK").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void ReportShowsThePreviewOfTheChosenCycles()
+        {
+            var pump = StartPump();
+            var form = Connected();
+            try
+            {
+                Click(form, "lblReport_Click", C<Label>(form, "lblReport"));
+                ChooseCycles(new DateTime(2026, 12, 7), 3);
+                Assert.IsType<PrintPreviewDialog>(Dialog(30));
+                Assert.Equal(3, Run(() => F<System.Collections.IList>(form, "repCurves").Count));
+                Answer(DialogResult.Cancel);
+            }
+            finally
+            {
+                Close(form);
+                pump.Stop();
+            }
+        }
+
+        static string[] Export(Form1 form, string folder, DateTime day, int count)
+        {
+            Click(form, "lblReport_Click", F<ToolStripMenuItem>(form, "toolStripExportCSV"));
+            ChooseCycles(day, count);
+            Answer(DialogResult.OK, 30, folder);
+            string file = null;
+            WaitFor(() => (file = Directory.GetFiles(folder).FirstOrDefault()) != null && Run(() => F<object>(form, "printDialog") == null));
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
+        }
+
+        [Fact]
+        public void CsvExportWritesTheChosenCyclesOnceEachRun()
+        {
+            var pump = StartPump(p =>
+            {
+                // A pressure tool with two cycles on one day; the second peaks lower and earlier.
+                p.SetText(CommandSet.DeviceType1, "HP20");
+                foreach (var (counter, peakAt, peak) in new[] { (1235u, 40, (byte)150), (1236u, 20, (byte)100) })
+                {
+                    var c = p.Cycles.Last();
+                    c.OperatingCounter = counter;
+                    c.StartCount = 0;
+                    c.MaxPressure = (ushort)(peak * 2 + 10);
+                    c.Date = new byte[] { 26, 12, 2 };
+                    c.Data = new byte[223];
+                    for (int i = 1; i <= peakAt; i++)
+                        c.Data[i] = (byte)(peak * i / peakAt);
+                    p.AddCycle(c);
+                }
+                p.SetValue(CommandSet.OperatingCounter, 1236);
+            });
+            var form = Connected();
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var first = Export(form, folder, new DateTime(2026, 12, 2), 2);
+                Assert.Equal(2, first.Count(l => l.StartsWith("Cycle:")));
+                // Each cycle's peak row is at its own peak: the second cycle's 210 bar at 1.00 s.
+                int second = Array.FindIndex(first, l => l.StartsWith("Cycle:,001236"));
+                Assert.Contains($"{1.0:F},{210.0:F}", first.Skip(second));
+
+                // A second export in the same run starts again at the first chosen cycle.
+                var again = Export(form, folder, new DateTime(2026, 12, 2), 2);
+                Assert.Equal(first.Count(l => l.StartsWith("Cycle:")), again.Count(l => l.StartsWith("Cycle:")));
+            }
+            finally
+            {
+                Close(form);
+                pump.Stop();
+            }
+        }
+    }
+}
