@@ -195,6 +195,8 @@ namespace CompactPumpe
                     // checking, so currentRepCurve must be below repCurves.Count on entry.
                     do
                     {
+                        // Each cycle finds its own peak and end.
+                        maxPres = maxIndex = lastIndex = 0;
                         DataCurve dataCurve = repCurves[currentRepCurve];
                         // The top bit of CorrFactor marks a curve logged as current process data.
                         // It is cleared before the factor is used, so 0x80002710 becomes 10000,
