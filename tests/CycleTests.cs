@@ -90,8 +90,7 @@ namespace Tests
             {
                 Do(() => C<Label>(form, "lblPrintSingle").Enabled = true);
                 Click(form, "printToolStripMenuItem_Click", C<Label>(form, "lblPrintSingle"));
-                var preview = Dialog();
-                Assert.IsType<PrintPreviewDialog>(preview);
+                Dialog<PrintPreviewDialog>();
                 Answer(DialogResult.Cancel);
             }
             finally
@@ -104,7 +103,7 @@ namespace Tests
         /// <summary>Picks a day in the report's cycle selection and checks its cycles.</summary>
         static void ChooseCycles(DateTime day, int count)
         {
-            var selection = (Form2)Dialog();
+            var selection = Dialog<Form2>();
             var calendar = C<MonthCalendar>(selection, "monthCalendar1");
             var list = C<CheckedListBox>(selection, "lstPressungen");
             WaitFor(() => calendar.BoldedDates.Length > 0);
@@ -127,7 +126,7 @@ namespace Tests
             {
                 Click(form, "lblReport_Click", C<Label>(form, "lblReport"));
                 ChooseCycles(new DateTime(2026, 12, 7), 3);
-                Assert.IsType<PrintPreviewDialog>(Dialog(30));
+                Dialog<PrintPreviewDialog>(30);
                 Assert.Equal(3, Run(() => F<System.Collections.IList>(form, "repCurves").Count));
                 Answer(DialogResult.Cancel);
             }
@@ -138,16 +137,15 @@ namespace Tests
             }
         }
 
-        static string[] Export(Form1 form, string folder, DateTime day, int count)
+        static string Export(Form1 form, string folder, bool exists = false)
         {
             Click(form, "lblReport_Click", F<ToolStripMenuItem>(form, "toolStripExportCSV"));
-            ChooseCycles(day, count);
+            ChooseCycles(new DateTime(2026, 12, 2), 2);
             Answer(DialogResult.OK, 30, folder);
-            string file = null;
-            WaitFor(() => (file = Directory.GetFiles(folder).FirstOrDefault()) != null && Run(() => F<object>(form, "printDialog") == null));
-            var lines = File.ReadAllLines(file);
-            File.Delete(file);
-            return lines;
+            if (exists)
+                Answer(DialogResult.OK); // "already exists!"
+            WaitFor(() => Directory.GetFiles(folder).Length == 1 && Run(() => F<object>(form, "printDialog") == null));
+            return Directory.GetFiles(folder)[0];
         }
 
         [Fact]
@@ -176,15 +174,21 @@ namespace Tests
             Directory.CreateDirectory(folder);
             try
             {
-                var first = Export(form, folder, new DateTime(2026, 12, 2), 2);
+                string file = Export(form, folder);
+                var first = File.ReadAllLines(file);
                 Assert.Equal(2, first.Count(l => l.StartsWith("Cycle:")));
                 // Each cycle's peak row is at its own peak: the second cycle's 210 bar at 1.00 s.
                 int second = Array.FindIndex(first, l => l.StartsWith("Cycle:,001236"));
                 Assert.Contains($"{1.0:F},{210.0:F}", first.Skip(second));
 
-                // A second export in the same run starts again at the first chosen cycle.
-                var again = Export(form, folder, new DateTime(2026, 12, 2), 2);
-                Assert.Equal(first.Count(l => l.StartsWith("Cycle:")), again.Count(l => l.StartsWith("Cycle:")));
+                // An existing file is kept.
+                File.WriteAllText(file, "kept");
+                Export(form, folder, exists: true);
+                Assert.Equal("kept", File.ReadAllText(file));
+
+                // A further export in the same run starts again at the first chosen cycle.
+                File.Delete(file);
+                Assert.Equal(2, File.ReadAllLines(Export(form, folder)).Count(l => l.StartsWith("Cycle:")));
             }
             finally
             {

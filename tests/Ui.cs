@@ -86,18 +86,18 @@ namespace Tests
             return form;
         }
 
-        /// <summary>The open modal message box or dialog.</summary>
-        public static Form Dialog(int seconds = 15)
+        /// <summary>The newest open modal message box or dialog of that type.</summary>
+        public static T Dialog<T>(int seconds = 15) where T : Form
         {
-            Form dialog = null;
-            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)) != null, seconds);
+            T dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible)) != null, seconds);
             return dialog;
         }
 
         /// <summary>Answers the open message box or dialog, as its user would; a file or folder dialog with the path.</summary>
         public static void Answer(DialogResult result, int seconds = 15, string path = null)
         {
-            Form dialog = Dialog(seconds);
+            Form dialog = Dialog<Form>(seconds);
             Do(() =>
             {
                 var owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);

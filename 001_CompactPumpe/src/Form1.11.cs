@@ -131,7 +131,7 @@ namespace CompactPumpe
         };
 
         /// <summary>
-        /// Writes every curve from currentRepCurve on into one CSV in the chosen folder: a five-row
+        /// Writes every curve of repCurves into one CSV in the chosen folder: a five-row
         /// header, then per cycle a block of name/value rows and the time/value curve. Nothing is
         /// written if the dialog is cancelled, there are no curves, or the file already exists.
         /// </summary>
@@ -190,9 +190,9 @@ namespace CompactPumpe
                     row.Add(DateTime.Now.ToString());
                     writer.WriteRow(row);
                     row.Clear();
-                    // The loop starts at the current value of currentRepCurve, not at 0, and
-                    // leaves it equal to repCurves.Count. As a do-while it runs once before
-                    // checking, so currentRepCurve must be below repCurves.Count on entry.
+                    // The loop starts at the first curve and leaves currentRepCurve equal to
+                    // repCurves.Count, which is not 0 here.
+                    currentRepCurve = 0;
                     do
                     {
                         // Each cycle finds its own peak and end.
