@@ -40,6 +40,8 @@ namespace CompactPumpe
             this.monthCalendar1.Location = new System.Drawing.Point(12, 12);
             this.monthCalendar1.MaxSelectionCount = 1;
             this.monthCalendar1.Name = "monthCalendar1";
+            // Mono draws the day numbers at 8 pt, not at the dialog's 10 pt.
+            this.monthCalendar1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
             this.monthCalendar1.TabIndex = 0;
             this.monthCalendar1.DateChanged += new System.Windows.Forms.DateRangeEventHandler(this.monthCalendar1_DateChanged);
             this.monthCalendar1.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.monthCalendar1_DateSelected);
