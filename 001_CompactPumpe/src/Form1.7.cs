@@ -806,7 +806,7 @@ namespace CompactPumpe
         }
         private void svenskaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetLanguage("se", monthCalendar2);
+            SetLanguage("sv", monthCalendar2);
         }
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         {
