@@ -380,7 +380,7 @@ namespace PumpStub
             }
         }
 
-        /// <summary>Stores a write: the clock for Date/Time, bytes for text, else the number.</summary>
+        /// <summary>Stores a write: the clock for Date/Time, bytes for text, else the number (the desired pressure within its limits).</summary>
         private void Store(CommandSet command, byte[] payload, int length, int number)
         {
             DateTime clock = Clock;
@@ -403,6 +403,11 @@ namespace PumpStub
             else
                 // Two-byte values are unsigned, but for the one signed parameter.
                 numbers[command] = length == 2 && command != CommandSet.TemperatureLimitMin ? (ushort)number : number;
+            // The desired pressure stays within the pump's limits, as the program's boxes need
+            // (its parameter transfer sends a clamping tool 0).
+            int low = GetValue(CommandSet.DesiredPressureLimitL), high = GetValue(CommandSet.DesiredPressureLimitH);
+            if (command == CommandSet.DesiredPressure && high > low)
+                numbers[command] = Math.Min(Math.Max(numbers[command], low), high);
             Say("write " + command + " = " + Shown(command));
         }
 
