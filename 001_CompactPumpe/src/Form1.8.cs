@@ -734,7 +734,8 @@ namespace CompactPumpe
             // Day, month and year are sent as separate frames 100 ms apart. The waits pump the
             // message loop so the UI stays responsive. The year goes as a short, the others as
             // bytes.
-            this.comm.SendFrame(CommandSet.ServiceStartDay, true, (byte)this.datGuarantee.Value.Day);
+            DateTime date = this.datGuarantee.Value;
+            this.comm.SendFrame(CommandSet.ServiceStartDay, true, (byte)date.Day);
             DateTime currentTime = DateTime.Now;
             var waitFor = currentTime.AddMilliseconds(100);
 
@@ -743,7 +744,7 @@ namespace CompactPumpe
                 Application.DoEvents();
             }
 
-            this.comm.SendFrame(CommandSet.ServiceStartMonth, true, (byte)this.datGuarantee.Value.Month);
+            this.comm.SendFrame(CommandSet.ServiceStartMonth, true, (byte)date.Month);
             currentTime = DateTime.Now;
             waitFor = currentTime.AddMilliseconds(100);
 
@@ -752,7 +753,7 @@ namespace CompactPumpe
                 Application.DoEvents();
             }
 
-            this.comm.SendFrame(CommandSet.ServiceStartYear, true, (short)this.datGuarantee.Value.Year);
+            this.comm.SendFrame(CommandSet.ServiceStartYear, true, (short)date.Year);
         }
 
         /// <summary>
