@@ -160,9 +160,9 @@ namespace CompactPumpe
                             }
                             else if (ctrl.Name == node2.Attributes["name"].InnerText)
                             {
-                                // Dots become commas so the value parses where the current culture
-                                // uses a decimal comma.
-                                string data = node2.Attributes["value"].InnerText.Replace(".", ",");    // get setpoint values
+                                // Dots become the current culture's decimal separator, so the value
+                                // parses there.
+                                string data = node2.Attributes["value"].InnerText.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);    // get setpoint values
                                 // Values above the control's Maximum are taken as stored ten times
                                 // too large and divided by 10. With Maximum 100, a stored 150
                                 // becomes 15. A stored 1000 gives exactly 100, which fails the

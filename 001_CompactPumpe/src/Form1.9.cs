@@ -493,7 +493,7 @@ namespace CompactPumpe
                         }
                         else if (con.Name == ((XmlNode)node).Attributes["name"].InnerText)
                         {
-                            String dummy = ((XmlNode)node).Attributes["value"].InnerText.Replace(".", ",");
+                            String dummy = ((XmlNode)node).Attributes["value"].InnerText.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
                             
                             
                             if (Convert.ToDecimal(dummy) > ((NumericUpDown)con).Maximum)
