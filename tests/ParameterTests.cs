@@ -159,6 +159,62 @@ namespace Tests
         }
 
         [Fact]
+        public void ParameterTabReadsAndSavesEveryParameter()
+        {
+            using (var t = new Tool(0))
+            {
+                foreach (var p in Params)
+                    t.Pump.SetValue(p.cmd, p.raw);
+                t.Pump.SetValue(CommandSet.ConfigFlags, 0xA4);
+                Do(() => Call(t.Form, "TabEnable", 1)); // opens the Parameter tab
+                var shown = Params.Select(p => Shown(p.cmd, p.raw, p.scale)).ToArray();
+                Tool.Until(() => Boxes(t, Params).SequenceEqual(shown));
+                Assert.Equal(shown, Boxes(t, Params));
+                Do(() => Assert.True(t.C<CheckBox>("Tab3_chkSolenoidControl").Checked && t.C<CheckBox>("Tab3_chkBuzzerControl").Checked));
+
+                foreach (var p in Params)
+                    t.Set(p.box, t.Num(p.box).Minimum);
+                t.Click("btnReadVal_Click");
+                Tool.Until(() => Boxes(t, Params).SequenceEqual(shown));
+                Assert.Equal(shown, Boxes(t, Params));
+
+                // Each box one step up, one flag on and one off, then Save and Read.
+                foreach (var p in Written)
+                    t.Set(p.box, Shown(p.cmd, p.raw, p.scale) + t.Num(p.box).Increment);
+                Do(() => { t.C<CheckBox>("Tab3_chkAutoPress").Checked = true; t.C<CheckBox>("Tab3_chkBuzzerControl").Checked = false; });
+                Assert.Equal(0x64, Run(() => F<Form1.DeviceParameter>(t.Form, "DP").ConfigFlags));
+                var saved = Boxes(t, Written);
+                t.Click("btnSaveVal_Click");
+                Tool.Until(() => t.Idle() && t.Got(CommandSet.ForceDeviation) == 1);
+                Assert.Equal(Written.Select((p, i) => (p.cmd, p.cmd == CommandSet.TemperatureLimitMin ? (int)saved[i] + 1 : (int)(saved[i] * p.scale))),
+                    Written.Select(p => (p.cmd, t.Pump.GetValue(p.cmd))));
+                Assert.Equal(0x64, t.Pump.GetValue(CommandSet.ConfigFlags));
+
+                t.Click("btnReadVal_Click");
+                Tool.Until(() => t.Idle() && Boxes(t, Written).SequenceEqual(saved));
+                Assert.Equal(saved, Boxes(t, Written));
+            }
+        }
+
+        /// <summary>The pump holds the minimum temperature one above the box: Save sends box + 1, a read shows pump − 1.</summary>
+        [Fact]
+        public void SaveThenReadKeepsTheTemperatureLimitMin()
+        {
+            using (var t = new Tool(1))
+            {
+                var box = t.Num("numTemperatureLimitMin");
+                Tool.Until(() => t.Idle() && box.Value == -10);
+                decimal afterSave = Run(() => { Call(t.Form, "btnSaveVal_Click", null, EventArgs.Empty); return box.Value; });
+                Tool.Until(() => t.Idle() && t.Got(CommandSet.TemperatureLimitMin) == 1);
+                t.Click("btnReadVal_Click");
+                Tool.Until(() => t.Idle() && t.Got(CommandSet.TemperatureLimitMin, CommandMode.READ) == 2);
+                Assert.Equal(-10m, Run(() => box.Value));
+                Assert.Equal(-9, t.Pump.GetValue(CommandSet.TemperatureLimitMin));
+                Assert.Equal(-10m, afterSave);
+            }
+        }
+
+        [Fact]
         public void ParameterFileSavesLoadsAndRefusesAnotherDeviceType()
         {
             using (var t = new Tool(1))
