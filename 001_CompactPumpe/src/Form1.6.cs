@@ -666,7 +666,7 @@ namespace CompactPumpe
             WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, System.Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Day : 0), true));
             WriteQueue.Add(new WriteValue(CommandSet.ServiceStartMonth, System.Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Month : 0), true));
             WriteQueue.Add(new WriteValue(CommandSet.ServiceStartYear, System.Convert.ToUInt16(checkBox1.Checked ? dtServiceDate.Value.Year : 0), true));
-            WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMin, System.Convert.ToInt16(numTemperatureLimitMin.Value++), true));
+            WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMin, System.Convert.ToInt16(numTemperatureLimitMin.Value + 1), true));
             WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMax, System.Convert.ToInt16(numTemperatureLimitMax.Value), true));
             WriteQueue.Add(new WriteValue(CommandSet.PowerOffTime, System.Convert.ToUInt16(numPowerOffTime.Value), true));
             WriteQueue.Add(new WriteValue(CommandSet.DesiredPressure, System.Convert.ToUInt16(numPressure.Value), true));
