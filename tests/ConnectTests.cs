@@ -108,6 +108,8 @@ namespace Tests
             var form = Connected();
             try
             {
+                // The start sweep of the gauges must be over, or it sets them after the unplug.
+                WaitFor(() => Math.Abs(C<AquaGauge>(form, "gaugeVoltage").Value - 16.3f) < 0.01);
                 pump.Stop();
                 WaitFor(() => !F<bool>(form, "deviceOnline"));
                 Do(() =>
