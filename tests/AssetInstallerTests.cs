@@ -23,6 +23,15 @@ namespace Tests
             return dir;
         }
 
+        static string SourceWithAssets()
+        {
+            string source = NewDir();
+            Directory.CreateDirectory(Path.Combine(source, "Data"));
+            foreach (var name in Assets)
+                File.WriteAllText(Path.Combine(source, "Data", name), name);
+            return source;
+        }
+
         static Host Installer(string source, string target)
         {
             var installer = new Host { Context = new InstallContext() };
@@ -34,10 +43,7 @@ namespace Tests
         [Fact]
         public void InstallCopiesAssetsAndReinstallWorks()
         {
-            string source = NewDir(), target = NewDir();
-            Directory.CreateDirectory(Path.Combine(source, "Data"));
-            foreach (var name in Assets)
-                File.WriteAllText(Path.Combine(source, "Data", name), name);
+            string source = SourceWithAssets(), target = NewDir();
 
             var state = new Hashtable();
             Installer(source, target).Install(state);
@@ -65,10 +71,7 @@ namespace Tests
         [Fact]
         public void UninstallRemovesAssetsFromRecordedFolder()
         {
-            string source = NewDir(), target = NewDir();
-            Directory.CreateDirectory(Path.Combine(source, "Data"));
-            foreach (var name in Assets)
-                File.WriteAllText(Path.Combine(source, "Data", name), name);
+            string source = SourceWithAssets(), target = NewDir();
             var state = new Hashtable();
             Installer(source, target).Install(state);
 
