@@ -12,55 +12,41 @@ namespace Tests
         [Fact]
         public void ConnectShowsToolInfoGaugesAndErrors()
         {
-            var pump = StartPump(p => p.SetValue(CommandSet.HardwareError, (int)HardwareErrors.Overheat));
-            var form = Connected();
-            try
+            using (var t = new Tool(setup: p => p.SetValue(CommandSet.HardwareError, (int)HardwareErrors.Overheat)))
             {
                 // The gauges' start sweep ends at zero; polling shows the values again.
-                WaitFor(() => Math.Abs(C<AquaGauge>(form, "gaugeVoltage").Value - 16.3f) < 0.01 && C<AquaGauge>(form, "gaugeTemp").Value == 27f);
+                WaitFor(() => Math.Abs(C<AquaGauge>(t.Form, "gaugeVoltage").Value - 16.3f) < 0.01 && C<AquaGauge>(t.Form, "gaugeTemp").Value == 27f);
                 Do(() =>
                 {
-                    Assert.Equal("250417", C<TextBox>(form, "txtSerial").Text);
-                    Assert.Contains("V1.82", C<TextBox>(form, "txtFWVersion").Text);
-                    Assert.Equal("WZ-CP20-0815", C<TextBox>(form, "ToolInf_txtDeviceExtNumber1").Text.Trim());
-                    Assert.Equal("1234", C<TextBox>(form, "txtOperatingCounter").Text);
-                    Assert.Equal("11:23:42", C<TextBox>(form, "txtOperatingTime").Text);
-                    Assert.Equal("8766", C<TextBox>(form, "txtService").Text);
-                    Assert.Equal(new DateTime(2025, 3, 14).ToShortDateString(), C<TextBox>(form, "txtGuarantee").Text);
-                    Assert.StartsWith(DateTime.Now.ToShortDateString(), C<TextBox>(form, "txtSystemDate").Text);
-                    Assert.Contains("Overheat", C<TextBox>(form, "txtErrorReport").Text);
-                    Assert.True(C<PictureBox>(form, "picError").Visible);
+                    Assert.Equal("250417", C<TextBox>(t.Form, "txtSerial").Text);
+                    Assert.Contains("V1.82", C<TextBox>(t.Form, "txtFWVersion").Text);
+                    Assert.Equal("WZ-CP20-0815", C<TextBox>(t.Form, "ToolInf_txtDeviceExtNumber1").Text.Trim());
+                    Assert.Equal("1234", C<TextBox>(t.Form, "txtOperatingCounter").Text);
+                    Assert.Equal("11:23:42", C<TextBox>(t.Form, "txtOperatingTime").Text);
+                    Assert.Equal("8766", C<TextBox>(t.Form, "txtService").Text);
+                    Assert.Equal(new DateTime(2025, 3, 14).ToShortDateString(), C<TextBox>(t.Form, "txtGuarantee").Text);
+                    Assert.StartsWith(DateTime.Now.ToShortDateString(), C<TextBox>(t.Form, "txtSystemDate").Text);
+                    Assert.Contains("Overheat", C<TextBox>(t.Form, "txtErrorReport").Text);
+                    Assert.True(C<PictureBox>(t.Form, "picError").Visible);
                 });
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
             }
         }
 
         [Fact]
         public void PollingShowsChangedValues()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
-                pump.SetValue(CommandSet.MotorVoltage, 170);
-                pump.SetValue(CommandSet.OperatingCounter, 1235);
-                pump.SetValue(CommandSet.SystemError, (int)SystemErrors.Pressure_error);
-                pump.SetValue(CommandSet.BatteryVoltage, 150);
-                pump.SetValue(CommandSet.BoardTemperature, 41);
-                WaitFor(() => C<AquaGauge>(form, "gaugeTemp").Value == 41f
-                    && C<TextBox>(form, "txtErrorReport").Text.Contains("Pressure error")
-                    && C<TextBox>(form, "txtOperatingCounter").Text == "1235"
-                    && C<AquaGauge>(form, "gaugeVoltage").Value == 15f
-                    && C<TextBox>(form, "Service_txtMotorVoltage").Text != "", 30);
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
+                t.Pump.SetValue(CommandSet.MotorVoltage, 170);
+                t.Pump.SetValue(CommandSet.OperatingCounter, 1235);
+                t.Pump.SetValue(CommandSet.SystemError, (int)SystemErrors.Pressure_error);
+                t.Pump.SetValue(CommandSet.BatteryVoltage, 150);
+                t.Pump.SetValue(CommandSet.BoardTemperature, 41);
+                WaitFor(() => C<AquaGauge>(t.Form, "gaugeTemp").Value == 41f
+                    && C<TextBox>(t.Form, "txtErrorReport").Text.Contains("Pressure error")
+                    && C<TextBox>(t.Form, "txtOperatingCounter").Text == "1235"
+                    && C<AquaGauge>(t.Form, "gaugeVoltage").Value == 15f
+                    && C<TextBox>(t.Form, "Service_txtMotorVoltage").Text != "", 30);
             }
         }
 
@@ -104,28 +90,21 @@ namespace Tests
         [Fact]
         public void UnplugClearsAndReplugStartsOver()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
-                WaitFor(() => Math.Abs(C<AquaGauge>(form, "gaugeVoltage").Value - 16.3f) < 0.01); // after the start sweep
-                pump.Stop();
-                WaitFor(() => !F<bool>(form, "deviceOnline"));
+                WaitFor(() => Math.Abs(C<AquaGauge>(t.Form, "gaugeVoltage").Value - 16.3f) < 0.01); // after the start sweep
+                t.Pump.Stop();
+                WaitFor(() => !F<bool>(t.Form, "deviceOnline"));
                 Do(() =>
                 {
-                    Assert.Empty(C<ListBox>(form, "lstPressungen").Items);
-                    Assert.Equal("", C<TextBox>(form, "txtSerial").Text);
-                    Assert.Equal(0f, C<AquaGauge>(form, "gaugeVoltage").Value);
-                    Assert.Empty(C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList);
-                    Assert.Empty(C<Pabo.Calendar.MonthCalendar>(form, "monthCalendar2").SelectedDates);
+                    Assert.Empty(C<ListBox>(t.Form, "lstPressungen").Items);
+                    Assert.Equal("", C<TextBox>(t.Form, "txtSerial").Text);
+                    Assert.Equal(0f, C<AquaGauge>(t.Form, "gaugeVoltage").Value);
+                    Assert.Empty(C<ZedGraph.ZedGraphControl>(t.Form, "zedGraphControl1").GraphPane.CurveList);
+                    Assert.Empty(C<Pabo.Calendar.MonthCalendar>(t.Form, "monthCalendar2").SelectedDates);
                 });
-                pump.Start(pump.Port);
-                WaitFor(() => C<TextBox>(form, "txtSerial").Text == "250417" && C<ListBox>(form, "lstPressungen").Items.Count > 0, 30);
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
+                t.Pump.Start(t.Pump.Port);
+                WaitFor(() => C<TextBox>(t.Form, "txtSerial").Text == "250417" && C<ListBox>(t.Form, "lstPressungen").Items.Count > 0, 30);
             }
         }
     }

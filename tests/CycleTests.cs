@@ -18,85 +18,63 @@ namespace Tests
         [Fact]
         public void MonthDayAndCurve()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
                 // Month: the pump's operating days of November are bolded and the newest is selected.
-                Do(() => { var cal = C<Calendar>(form, "monthCalendar2"); cal.ActiveMonth.Year = 2026; cal.ActiveMonth.Month = 11; });
-                WaitFor(() => C<Calendar>(form, "monthCalendar2").SelectedDates.FirstOrDefault() == new DateTime(2026, 11, 26)
-                    && Listed(form).SequenceEqual(new[] { "1223", "1224" }));
-                Assert.Equal(new[] { 5, 12, 19, 26 }, Run(() => form.OperatingDates.Select(d => d.Day).OrderBy(d => d).ToArray()));
+                Do(() => { var cal = C<Calendar>(t.Form, "monthCalendar2"); cal.ActiveMonth.Year = 2026; cal.ActiveMonth.Month = 11; });
+                WaitFor(() => C<Calendar>(t.Form, "monthCalendar2").SelectedDates.FirstOrDefault() == new DateTime(2026, 11, 26)
+                    && Listed(t.Form).SequenceEqual(new[] { "1223", "1224" }));
+                Assert.Equal(new[] { 5, 12, 19, 26 }, Run(() => t.Form.OperatingDates.Select(d => d.Day).OrderBy(d => d).ToArray()));
 
                 // Day: an operating day lists its cycles, a day without operation empties the list.
-                SelectDay(form, new DateTime(2026, 11, 19));
-                WaitFor(() => Listed(form).SequenceEqual(new[] { "1219", "1220", "1221", "1222" }));
-                SelectDay(form, new DateTime(2026, 11, 20));
-                WaitFor(() => Listed(form).Length == 0);
+                SelectDay(t.Form, new DateTime(2026, 11, 19));
+                WaitFor(() => Listed(t.Form).SequenceEqual(new[] { "1219", "1220", "1221", "1222" }));
+                SelectDay(t.Form, new DateTime(2026, 11, 20));
+                WaitFor(() => Listed(t.Form).Length == 0);
 
                 // Curve: in bar, in percent for a current-process curve, in newtons with force data.
-                SelectDay(form, new DateTime(2026, 11, 19));
-                WaitFor(() => Listed(form).Length == 4);
+                SelectDay(t.Form, new DateTime(2026, 11, 19));
+                WaitFor(() => Listed(t.Form).Length == 4);
                 foreach (var (corr, force, unit) in new[] { (10000u, false, "[bar]"), (0x80002710u, false, "[%]"), (10000u, true, "[N]") })
                 {
-                    var cycle = pump.Cycles.First(c => c.OperatingCounter == 1220);
+                    var cycle = t.Pump.Cycles.First(c => c.OperatingCounter == 1220);
                     cycle.CorrFactor = corr;
-                    pump.AddCycle(cycle);
+                    t.Pump.AddCycle(cycle);
                     Form1.FORCE_DATA = force;
-                    Do(() => { var list = C<ListBox>(form, "lstPressungen"); list.SelectedIndex = -1; list.SelectedIndex = 1; });
-                    WaitFor(() => C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.YAxis.Title.Text == unit
-                        && C<TextBox>(form, "txtCurveCounter").Text.Contains("1220"));
+                    Do(() => { var list = C<ListBox>(t.Form, "lstPressungen"); list.SelectedIndex = -1; list.SelectedIndex = 1; });
+                    WaitFor(() => C<ZedGraph.ZedGraphControl>(t.Form, "zedGraphControl1").GraphPane.YAxis.Title.Text == unit
+                        && C<TextBox>(t.Form, "txtCurveCounter").Text.Contains("1220"));
                     Do(() =>
                     {
-                        Assert.NotEmpty(C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList);
-                        Assert.StartsWith(new DateTime(2026, 11, 19).ToShortDateString(), C<TextBox>(form, "txtCurveDate").Text);
-                        Assert.NotEqual("", C<TextBox>(form, "txtCurveMaxPressure").Text);
+                        Assert.NotEmpty(C<ZedGraph.ZedGraphControl>(t.Form, "zedGraphControl1").GraphPane.CurveList);
+                        Assert.StartsWith(new DateTime(2026, 11, 19).ToShortDateString(), C<TextBox>(t.Form, "txtCurveDate").Text);
+                        Assert.NotEqual("", C<TextBox>(t.Form, "txtCurveMaxPressure").Text);
                     });
                 }
-            }
-            finally
-            {
-                Form1.FORCE_DATA = false;
-                Close(form);
-                pump.Stop();
             }
         }
 
         [Fact]
         public void PressAddsTheNewCycleToListAndCalendar()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
-                SelectDay(form, DateTime.Today);
-                WaitFor(() => Listed(form).Length == 0);
-                pump.Press();
-                WaitFor(() => Listed(form).Contains("1235") && form.OperatingDates.Contains(DateTime.Today));
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
+                SelectDay(t.Form, DateTime.Today);
+                WaitFor(() => Listed(t.Form).Length == 0);
+                t.Pump.Press();
+                WaitFor(() => Listed(t.Form).Contains("1235") && t.Form.OperatingDates.Contains(DateTime.Today));
             }
         }
 
         [Fact]
         public void SinglePrintShowsThePreview()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
-                Do(() => C<Label>(form, "lblPrintSingle").Enabled = true);
-                Click(form, "printToolStripMenuItem_Click", C<Label>(form, "lblPrintSingle"));
+                Do(() => C<Label>(t.Form, "lblPrintSingle").Enabled = true);
+                Click(t.Form, "printToolStripMenuItem_Click", C<Label>(t.Form, "lblPrintSingle"));
                 Dialog<PrintPreviewDialog>();
                 Answer(DialogResult.Cancel);
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
             }
         }
 
@@ -120,20 +98,13 @@ namespace Tests
         [Fact]
         public void ReportShowsThePreviewOfTheChosenCycles()
         {
-            var pump = StartPump();
-            var form = Connected();
-            try
+            using (var t = new Tool())
             {
-                Click(form, "lblReport_Click", C<Label>(form, "lblReport"));
+                Click(t.Form, "lblReport_Click", C<Label>(t.Form, "lblReport"));
                 ChooseCycles(new DateTime(2026, 12, 7), 3);
                 Dialog<PrintPreviewDialog>(30);
-                Assert.Equal(3, Run(() => F<System.Collections.IList>(form, "repCurves").Count));
+                Assert.Equal(3, Run(() => F<System.Collections.IList>(t.Form, "repCurves").Count));
                 Answer(DialogResult.Cancel);
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
             }
         }
 
@@ -151,7 +122,7 @@ namespace Tests
         [Fact]
         public void CsvExportWritesTheChosenCyclesOnceEachRun()
         {
-            var pump = StartPump(p =>
+            using (var t = new Tool(setup: p =>
             {
                 // A pressure tool with two cycles on one day; the second peaks lower and earlier.
                 p.SetText(CommandSet.DeviceType1, "HP20");
@@ -168,13 +139,11 @@ namespace Tests
                     p.AddCycle(c);
                 }
                 p.SetValue(CommandSet.OperatingCounter, 1236);
-            });
-            var form = Connected();
+            }))
+            {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
-            try
-            {
-                string file = Export(form, folder);
+                string file = Export(t.Form, folder);
                 var first = File.ReadAllLines(file);
                 Assert.Equal(2, first.Count(l => l.StartsWith("Cycle:")));
                 // Each cycle's peak row is at its own peak: the second cycle's 210 bar at 1.00 s.
@@ -183,17 +152,12 @@ namespace Tests
 
                 // An existing file is kept.
                 File.WriteAllText(file, "kept");
-                Export(form, folder, exists: true);
+                Export(t.Form, folder, exists: true);
                 Assert.Equal("kept", File.ReadAllText(file));
 
                 // A further export in the same run starts again at the first chosen cycle.
                 File.Delete(file);
-                Assert.Equal(2, File.ReadAllLines(Export(form, folder)).Count(l => l.StartsWith("Cycle:")));
-            }
-            finally
-            {
-                Close(form);
-                pump.Stop();
+                Assert.Equal(2, File.ReadAllLines(Export(t.Form, folder)).Count(l => l.StartsWith("Cycle:")));
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -8,6 +9,7 @@ using CompactPumpe;
 using PumpStub;
 using UsbLibrary;
 using Xunit;
+using static Tests.Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -123,5 +125,70 @@ namespace Tests
         /// <summary>Calls a private method of the form, as its event would.</summary>
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+    }
+
+    /// <summary>The pump and Form1 connected to it, in a mode set as the password would set it, if one is given.</summary>
+    sealed class Tool : IDisposable
+    {
+        public readonly Pump Pump;
+        public readonly Form1 Form;
+        readonly List<Packet> frames = new List<Packet>();
+
+        public Tool(int? mode = null, Action<Pump> setup = null)
+        {
+            Pump = StartPump(setup);
+            Pump.Received += p => { lock (frames) frames.Add(p); };
+            Form = Connected();
+            if (mode != null)
+                Do(() => Call(Form, "TabEnable", mode.Value));
+        }
+
+        public void Dispose()
+        {
+            Close(Form);
+            Pump.Stop();
+            Form1.PRODUCER_MODE = Form1.SERVICE_MODE = Form1.EXTENDED_SERVICE = Form1.FORCE_DATA = false;
+        }
+
+        /// <summary>The frames of this command and mode the pump has received.</summary>
+        public int Got(CommandSet c, CommandMode m = CommandMode.WRITE) { lock (frames) return frames.Count(p => p.command == c && p.mode == m); }
+
+        public void Click(string handler) => Do(() => Call(Form, handler, null, EventArgs.Empty));
+
+        /// <summary>Clicks without waiting, for a handler that opens a modal dialog.</summary>
+        public void Begin(string handler) => Ui.Click(Form, handler);
+
+        /// <summary>Clicks and picks the file in the file dialog (field of Form1) that opens, with its OK button.</summary>
+        public void File(string handler, string dialog, string path)
+        {
+            Do(() => F<FileDialog>(Form, dialog).FileName = path);
+            Begin(handler);
+            Form d = null;
+            WaitFor(() => (d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.AcceptButton != null)) != null);
+            Do(() => ((Button)d.AcceptButton).PerformClick());
+        }
+
+        public NumericUpDown Num(string name) => Ui.C<NumericUpDown>(Form, name);
+
+        public T C<T>(string name) where T : Control => Ui.C<T>(Form, name);
+
+        public void Set(string name, decimal v) => Do(() => Num(name).Value = v);
+
+        public bool Idle() => Run(() => F<List<CommandSet>>(Form, "RequestQueue").Count == 0 && F<List<WriteValue>>(Form, "WriteQueue").Count == 0);
+
+        /// <summary>Waits until the condition holds or the time is up; the asserts that follow tell what differs.</summary>
+        public static void Until(Func<bool> condition, int seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition) && DateTime.Now < end)
+                System.Threading.Thread.Sleep(50);
+        }
+
+        public static void SetF(object o, string name, object v) =>
+            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, v);
+
+        /// <summary>A file in a new folder (the file dialog of Mono can hang on pictures in the folder).</summary>
+        public static string TempFile(string name) =>
+            Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "pump" + Guid.NewGuid().ToString("N"))).FullName, name);
     }
 }
