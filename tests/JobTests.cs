@@ -145,8 +145,8 @@ namespace Tests
         [Fact]
         public void EachLanguageSwitchesTextsFlagAndCalendarAndIsSaved()
         {
-            var names = XDocument.Load(Path.Combine(Application.StartupPath, "lang.xml")).Root.Elements()
-                .ToDictionary(l => (string)l.Attribute("code"), l => l.Elements().First(e => (string)e.Attribute("name") == "ApplicationName").Value);
+            var texts = XDocument.Load(Path.Combine(Application.StartupPath, "lang.xml")).Root.Elements()
+                .ToDictionary(l => (string)l.Attribute("code"), l => l.Elements().ToDictionary(e => (string)e.Attribute("name"), e => e.Value));
             var form = NewForm1();
             try
             {
@@ -159,7 +159,9 @@ namespace Tests
                         System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
                     Do(() =>
                     {
-                        Assert.StartsWith(names[code] + "(", form.Text);
+                        Assert.StartsWith(texts[code]["ApplicationName"] + "(", form.Text);
+                        Assert.Equal(texts[code]["btnPowerGraph"], C<Control>(form, "btnPowerGraph").Text);
+                        Assert.Equal(texts[code]["hintFoundDevice"], F<string>(form, "hintFoundDevice"));
                         Assert.Equal(culture, C<Pabo.Calendar.MonthCalendar>(form, "monthCalendar2").Culture.Name);
                         Assert.Equal(expected.GetPixel(0, 0), ((Bitmap)F<ToolStripMenuItem>(form, "selectLLanguageToolStripMenuItem").Image).GetPixel(0, 0));
                     });
