@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CompactPumpe;
+using UsbLibrary;
 using Xunit;
 using static Tests.Ui;
 using Calendar = Pabo.Calendar.MonthCalendar;
@@ -55,14 +56,28 @@ namespace Tests
         }
 
         [Fact]
-        public void PressAddsTheNewCycleToListAndCalendar()
+        public void PressAddsTheNewCycleOnceToListAndCalendar()
         {
             using (var t = new Tool())
             {
                 SelectDay(t.Form, DateTime.Today);
                 WaitFor(() => Listed(t.Form).Length == 0);
                 t.Pump.Press();
-                WaitFor(() => Listed(t.Form).Contains("1235") && t.Form.OperatingDates.Contains(DateTime.Today));
+                // The new operating day is selected again, and its reply lists the day's counters.
+                WaitFor(() => Listed(t.Form).Contains("1235") && t.Form.OperatingDates.Contains(DateTime.Today)
+                    && t.Got(CommandSet.CyclesCountDay) > 0 && t.Idle());
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(new[] { "1235" }, Listed(t.Form));
+            }
+        }
+
+        [Fact]
+        public void PressRightAfterTheStartIsListed()
+        {
+            using (var t = new Tool())
+            {
+                t.Pump.Press();
+                WaitFor(() => Listed(t.Form).Contains("1235"));
             }
         }
 
@@ -105,6 +120,40 @@ namespace Tests
                 Dialog<PrintPreviewDialog>(30);
                 Assert.Equal(3, Run(() => F<System.Collections.IList>(t.Form, "repCurves").Count));
                 Answer(DialogResult.Cancel);
+            }
+        }
+
+        [Fact]
+        public void ReportAskedForOfflineLeavesTheNextConnectionAlone()
+        {
+            UsbHidPort.Address = "localhost:1";
+            var form = NewForm1();
+            Click(form, "lblReport_Click", C<Label>(form, "lblReport"));
+            Do(() => { });
+            var pump = StartPump();
+            try
+            {
+                WaitFor(() => C<ListBox>(form, "lstPressungen").Items.Count > 0
+                    && C<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList.Count > 0, 30);
+            }
+            finally
+            {
+                Close(form);
+                pump.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReportOkWithNoCycleCheckedKeepsTheSelectionOpen()
+        {
+            using (var t = new Tool())
+            {
+                Click(t.Form, "lblReport_Click", C<Label>(t.Form, "lblReport"));
+                var selection = Dialog<Form2>();
+                Do(() => C<Button>(selection, "btnOK").PerformClick());
+                Do(() => Assert.True(selection.Visible));
+                Do(() => C<Button>(selection, "btnCancel").PerformClick());
+                WaitFor(() => F<object>(t.Form, "printDialog") == null);
             }
         }
 

@@ -153,7 +153,8 @@ namespace Tests
         [Fact]
         public void ParameterFileSavesLoadsAndRefusesAnotherDeviceType()
         {
-            using (var t = new Tool(1))
+            // Only a CP10, CP20 or CC20 refuses the file of another type.
+            using (var t = new Tool(1, p => p.SetText(CommandSet.DeviceType1, "CP20")))
             {
                 string file = Tool.TempFile("pump.xml"), other = Path.Combine(Path.GetDirectoryName(file), "other.xml");
                 Tool.Until(t.Idle);

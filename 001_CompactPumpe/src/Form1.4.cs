@@ -326,12 +326,12 @@ namespace CompactPumpe
 												{
 													this.lstPressungen.Refresh();
 													// Counters already listed are not added twice.
-													if (!this.lstPressungen.Items.Contains(scnd + x))
-														this.lstPressungen.Items.Add(scnd + x);
+													if (!this.lstPressungen.Items.Contains(scnd + (UInt32)x))
+														this.lstPressungen.Items.Add(scnd + (UInt32)x);
 												}
 												else
 												{
-													printDialog.AddPressung(scnd + x);
+													printDialog.AddPressung(scnd + (UInt32)x);
 													printDialog.Refresh();
 												}
 												if (x > 0)

@@ -76,9 +76,10 @@ namespace CompactPumpe
             this.printDialog.Owner = this;
             this.printDialog.init();
 
-            // Without a connected device the selection dialog is prepared but never shown.
+            // Without a connected device the selection dialog is prepared but never shown, nor kept.
             if (!this.deviceOnline)
             {
+                this.printDialog = null;
                 return;
             }
 

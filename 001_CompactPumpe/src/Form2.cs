@@ -47,10 +47,9 @@ namespace CompactPumpe
         }
 
         /// <summary>
-        /// Lists one cycle counter of the selected day. Form1 passes its uint counter plus an
-        /// int offset, which C# makes a long. Counters already listed are not added twice.
+        /// Lists one cycle counter of the selected day. Counters already listed are not added twice.
         /// </summary>
-        public void AddPressung(long counter)
+        public void AddPressung(UInt32 counter)
         {
             if (!lstPressungen.Items.Contains(counter))
                 lstPressungen.Items.Add(counter);
@@ -91,6 +90,9 @@ namespace CompactPumpe
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // With no cycle checked there is nothing to hand on; the dialog stays open.
+            if (lstPressungen.CheckedItems.Count == 0)
+                return;
             selectedCurves.Clear();
             foreach (object item in lstPressungen.CheckedItems)
             {

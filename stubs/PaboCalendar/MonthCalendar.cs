@@ -127,6 +127,8 @@ namespace Pabo.Calendar
         public MonthCalendar()
         {
             ActiveMonth = new ActiveMonth(this, DateTime.Today.Year, DateTime.Today.Month);
+            // The inner calendar starts with today selected, and so does this control.
+            selectedDates.Add(DateTime.Today);
             SelectedDates = selectedDates.AsReadOnly();
             Dates = new DateItemCollection(this);
             Weekdays = new Weekdays();
