@@ -64,6 +64,22 @@ namespace Tests
         }
 
         [Fact]
+        public void NoPageHeaderOpensAPageInUserMode()
+        {
+            using (var t = new Tool())
+            {
+                var tabs = t.C<TabControl>("tabControl1");
+                Do(() =>
+                {
+                    string shown = tabs.SelectedTab.Name;
+                    // A click where the Parameter page's header stood, at the top of the tab control.
+                    Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 80, 10, 0));
+                    Assert.Equal(shown, tabs.SelectedTab.Name);
+                });
+            }
+        }
+
+        [Fact]
         public void ProducerModeEndsAfterTenMinutesServiceModeShowsServiceOnly()
         {
             using (var t = new Tool(1))
