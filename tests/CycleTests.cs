@@ -128,8 +128,7 @@ namespace Tests
         {
             UsbHidPort.Address = "localhost:1";
             var form = NewForm1();
-            Click(form, "lblReport_Click", C<Label>(form, "lblReport"));
-            Do(() => { });
+            Do(() => Call(form, "lblReport_Click", C<Label>(form, "lblReport"), EventArgs.Empty));
             var pump = StartPump();
             try
             {
