@@ -42,11 +42,31 @@ namespace Tests
                 t.Pump.SetValue(CommandSet.SystemError, (int)SystemErrors.Pressure_error);
                 t.Pump.SetValue(CommandSet.BatteryVoltage, 150);
                 t.Pump.SetValue(CommandSet.BoardTemperature, 41);
+                t.Pump.SetValue(CommandSet.OperatingHours, 90061); // a day and 1:01:01
                 WaitFor(() => C<AquaGauge>(t.Form, "gaugeTemp").Value == 41f
+                    && C<TextBox>(t.Form, "txtOperatingTime").Text == "25:01:01"
                     && C<TextBox>(t.Form, "txtErrorReport").Text.Contains("Pressure error")
                     && C<TextBox>(t.Form, "txtOperatingCounter").Text == "1235"
                     && C<AquaGauge>(t.Form, "gaugeVoltage").Value == 15f
                     && C<TextBox>(t.Form, "Service_txtMotorVoltage").Text != "", 30);
+            }
+        }
+
+        [Fact]
+        public void DebugFormReadSendsTheFrameTyped()
+        {
+            using (var t = new Tool())
+            {
+                int reads = t.Got(CommandSet.SerialNumber, CommandMode.READ);
+                Do(() =>
+                {
+                    using (var debug = new DebugForm(F<Communication.Communication>(t.Form, "comm")))
+                    {
+                        C<TextBox>(debug, "txtDataType").Text = ((int)CommandSet.SerialNumber).ToString();
+                        Call(debug, "btnReadData_Click", null, EventArgs.Empty);
+                    }
+                });
+                WaitFor(() => t.Got(CommandSet.SerialNumber, CommandMode.READ) > reads);
             }
         }
 

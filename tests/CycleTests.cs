@@ -33,13 +33,18 @@ namespace Tests
                 SelectDay(t.Form, new DateTime(2026, 11, 20));
                 WaitFor(() => Listed(t.Form).Length == 0);
 
-                // Curve: in bar, in percent for a current-process curve, in newtons with force data.
+                // Curve: in bar, in percent for a current-process curve, in newtons with force data;
+                // its peak, 340 bar, is above the upper tolerance and falls off slowly.
                 SelectDay(t.Form, new DateTime(2026, 11, 19));
                 WaitFor(() => Listed(t.Form).Length == 4);
                 foreach (var (corr, force, unit) in new[] { (10000u, false, "[bar]"), (0x80002710u, false, "[%]"), (10000u, true, "[N]") })
                 {
                     var cycle = t.Pump.Cycles.First(c => c.OperatingCounter == 1220);
                     cycle.CorrFactor = corr;
+                    int peak = Array.IndexOf(cycle.Data, cycle.Data.Max());
+                    cycle.Data[peak] = 170;
+                    for (int i = 1; i < 10; i++)
+                        cycle.Data[peak + i] = (byte)(170 - 15 * i);
                     t.Pump.AddCycle(cycle);
                     Form1.FORCE_DATA = force;
                     Do(() => { var list = C<ListBox>(t.Form, "lstPressungen"); list.SelectedIndex = -1; list.SelectedIndex = 1; });
@@ -47,11 +52,28 @@ namespace Tests
                         && C<TextBox>(t.Form, "txtCurveCounter").Text.Contains("1220"));
                     Do(() =>
                     {
-                        Assert.NotEmpty(C<ZedGraph.ZedGraphControl>(t.Form, "zedGraphControl1").GraphPane.CurveList);
+                        var pane = C<ZedGraph.ZedGraphControl>(t.Form, "zedGraphControl1").GraphPane;
+                        Assert.NotEmpty(pane.CurveList);
+                        // The axis reaches above the curve's peak.
+                        var points = pane.CurveList[0].Points;
+                        Assert.True(Enumerable.Range(0, points.Count).Max(i => points[i].Y) < pane.YAxis.Scale.Max, unit);
                         Assert.StartsWith(new DateTime(2026, 11, 19).ToShortDateString(), C<TextBox>(t.Form, "txtCurveDate").Text);
                         Assert.NotEqual("", C<TextBox>(t.Form, "txtCurveMaxPressure").Text);
                     });
                 }
+            }
+        }
+
+        [Fact]
+        public void DayReplyOfNoCyclesFromCounterZeroListsNothing()
+        {
+            using (var t = new Tool())
+            {
+                var listed = Listed(t.Form);
+                var frame = Communication.Communication.BuildFrame(CommandSet.OperatingCurveDay, CommandMode.READ, new byte[6]);
+                var reply = System.Threading.Tasks.Task.Run(() => Do(() => Call(t.Form, "usbHid_OnDataRecieved", null, new DataRecievedEventArgs(frame))));
+                Assert.True(reply.Wait(10000));
+                Assert.Equal(listed, Listed(t.Form));
             }
         }
 
@@ -87,6 +109,8 @@ namespace Tests
             using (var t = new Tool())
             {
                 Do(() => C<Label>(t.Form, "lblPrintSingle").Enabled = true);
+                // A sixth comment line with the cursor at the start is taken without an error.
+                Do(() => C<TextBox>(t.Form, "txtComment").Text = "1\r\n2\r\n3\r\n4\r\n5\r\n6");
                 Click(t.Form, "printToolStripMenuItem_Click", C<Label>(t.Form, "lblPrintSingle"));
                 Dialog<PrintPreviewDialog>();
                 Answer(DialogResult.Cancel);
@@ -173,6 +197,7 @@ namespace Tests
             using (var t = new Tool(setup: p =>
             {
                 // A pressure tool with two cycles on one day; the second peaks lower and earlier.
+                // Both fall off over four samples.
                 p.SetText(CommandSet.DeviceType1, "HP20");
                 foreach (var (counter, peakAt, peak) in new[] { (1235u, 40, (byte)150), (1236u, 20, (byte)100) })
                 {
@@ -184,6 +209,8 @@ namespace Tests
                     c.Data = new byte[223];
                     for (int i = 1; i <= peakAt; i++)
                         c.Data[i] = (byte)(peak * i / peakAt);
+                    for (int i = 1; i < 5; i++)
+                        c.Data[peakAt + i] = (byte)(peak - 20 * i);
                     p.AddCycle(c);
                 }
                 p.SetValue(CommandSet.OperatingCounter, 1236);
@@ -206,6 +233,13 @@ namespace Tests
                 // A further export in the same run starts again at the first chosen cycle.
                 File.Delete(file);
                 Assert.Equal(2, File.ReadAllLines(Export(t.Form, folder)).Count(l => l.StartsWith("Cycle:")));
+
+                // In newtons the second cycle's highest row is at its peak too.
+                File.Delete(file);
+                Form1.FORCE_DATA = true;
+                var rows = File.ReadAllLines(Export(t.Form, folder)).SkipWhile(l => !l.StartsWith("Cycle:,001236"))
+                    .Select(l => l.Split(',')).Where(r => r.Length == 2 && double.TryParse(r[0], out _) && double.TryParse(r[1], out _)).ToList();
+                Assert.Equal($"{1.0:F}", rows.OrderByDescending(r => double.Parse(r[1])).First()[0]);
             }
         }
     }

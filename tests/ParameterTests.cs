@@ -163,6 +163,12 @@ namespace Tests
                 Assert.Equal(-10m, Run(() => box.Value));
                 Assert.Equal(-9, t.Pump.GetValue(CommandSet.TemperatureLimitMin));
                 Assert.Equal(-10m, afterSave);
+
+                // The transfer sends the same and leaves the box as well.
+                decimal afterTransfer = Run(() => { Call(t.Form, "btnTransferParam_Click", null, EventArgs.Empty); return box.Value; });
+                Tool.Until(() => t.Idle() && t.Got(CommandSet.TemperatureLimitMin) == 2);
+                Assert.Equal(-9, t.Pump.GetValue(CommandSet.TemperatureLimitMin));
+                Assert.Equal(-10m, afterTransfer);
             }
         }
 
@@ -250,6 +256,50 @@ namespace Tests
         }
 
         [Fact]
+        public void CounterButtonsRefuseATextThatIsNoNumber()
+        {
+            using (var t = new Tool(1))
+            {
+                Do(() => t.C<TextBox>("Service_txtServiceCounter").Text = "");
+                foreach (var h in new[] { "btnSetServiceCounter_Click", "button8_Click", "btnDelPressingCycles_Click" })
+                {
+                    t.Begin(h);
+                    var box = Dialog<Form>();
+                    Assert.Equal(F<string>(t.Form, "warningWrongSerial"), Run(() => F<string>(box, "msgbox_text")));
+                    Answer(DialogResult.OK);
+                }
+                Tool.Until(t.Idle);
+                Assert.Equal((0, 0), (t.Got(CommandSet.ServiceLimit), t.Got(CommandSet.OperatingCounter)));
+            }
+        }
+
+        [Fact]
+        public void AnEditedServiceFieldIsKeptWhileItIsEdited()
+        {
+            using (var t = new Tool(2))
+            {
+                var tabs = t.C<TabControl>("tabControl1");
+                Do(() => t.C<TextBox>("Service_txtOperatingTime").Text = "12:00:00");
+                System.Threading.Thread.Sleep(500);
+                Do(() => { tabs.SelectedTab = tabs.TabPages["tabPage1"]; tabs.SelectedTab = tabs.TabPages["tabService"]; });
+                Do(() => Assert.Equal("12:00:00", t.C<TextBox>("Service_txtOperatingTime").Text));
+            }
+        }
+
+        [Fact]
+        public void JbSerialNumberGoesInFourParts()
+        {
+            using (var t = new Tool(1, p => p.SetText(CommandSet.DeviceType1, "JB20")))
+            {
+                Do(() => t.C<TextBox>("Service_txtSerialNumber").Text = "JB-2025-0417");
+                t.Click("btnSetSerialNumber_Click");
+                WaitFor(() => t.Idle() && t.Got(CommandSet.DeviceExtName14) == 1);
+                Assert.Equal(new[] { "JB-202", "5-0417", "", "" },
+                    new[] { CommandSet.DeviceExtName11, CommandSet.DeviceExtName12, CommandSet.DeviceExtName13, CommandSet.DeviceExtName14 }.Select(c => t.Pump.GetText(c).Trim()));
+            }
+        }
+
+        [Fact]
         public void BackupSavesThePumpAndTransferWritesTheFile()
         {
             using (var t = new Tool(2))
@@ -271,8 +321,9 @@ namespace Tests
                 WaitFor(() => t.Idle() && t.Pump.GetValue(CommandSet.HoldTime) == 700 && t.Pump.GetValue(CommandSet.WarningVoltage) == 165, 30);
                 Assert.Equal(10000, t.Pump.GetValue(CommandSet.CorrelationFactor1));
 
+                // A path typed into the box, not chosen in the dialog.
                 System.IO.File.WriteAllText(other, xml.Replace("\"250417\"", "\"250999\""));
-                t.File("btnOpenParameterData_Click", "xmlOpenDialog", other);
+                Do(() => t.C<TextBox>("txtParameterFile").Text = other);
                 t.Pump.SetValue(CommandSet.HoldTime, 800);
                 t.Begin("btnStoreParameterData_Click");
                 Answer(DialogResult.OK);

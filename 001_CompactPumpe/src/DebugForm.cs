@@ -7,9 +7,10 @@ namespace CompactPumpe
     {
         Communication.Communication comm;
 
-        public DebugForm()
+        public DebugForm(Communication.Communication comm)
         {
             InitializeComponent();
+            this.comm = comm;
         }
 
         private void btnReadData_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace CompactPumpe
             if (txtParameterFile.Text != null && File.Exists(txtParameterFile.Text) )
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(xmlOpenDialog.FileName);
+                doc.Load(txtParameterFile.Text);
 
                 foreach (XmlNode node in doc.DocumentElement.ChildNodes)
                 {
@@ -73,20 +73,19 @@ namespace CompactPumpe
                                 txtSerial.Text = Service_txtSerialNumber.Text = node2.Attributes["value"].InnerText;
                                 
                                 // JB types take the serial as 20 characters in chunks of 6, 6, 6
-                                // and 2 characters. The text must be at least 20 characters long,
-                                // or CopyTo throws.
+                                // and 2 characters; a shorter text is padded with spaces.
                                 if (DP.DeviceType.Contains("JB"))
                                 {
-                                    Service_txtSerialNumber.Text.CopyTo(0, commandString, 0, 6);
+                                    Service_txtSerialNumber.Text.PadRight(20).CopyTo(0, commandString, 0, 6);
                                     WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName11, encoding.GetBytes(commandString), true));
 
-                                    Service_txtSerialNumber.Text.CopyTo(6, commandString, 0, 6);
+                                    Service_txtSerialNumber.Text.PadRight(20).CopyTo(6, commandString, 0, 6);
                                     WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName12, encoding.GetBytes(commandString), true));
 
-                                    Service_txtSerialNumber.Text.CopyTo(12, commandString, 0, 6);
+                                    Service_txtSerialNumber.Text.PadRight(20).CopyTo(12, commandString, 0, 6);
                                     WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName13, encoding.GetBytes(commandString), true));
 
-                                    Service_txtSerialNumber.Text.CopyTo(18, commandString, 0, 2);
+                                    Service_txtSerialNumber.Text.PadRight(20).CopyTo(18, commandString, 0, 2);
                                     WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName14, encoding.GetBytes(commandString), true));
 
                                     initialQueueCount = WriteQueue.Count;

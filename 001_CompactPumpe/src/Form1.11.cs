@@ -361,7 +361,7 @@ namespace CompactPumpe
                             {
                                 if (dataCurve.Data[ii] > maxPres)
                                 {
-                                    maxPres = calc.CalculateForceData((dataCurve.Data[ii] * 10), Convert.ToDouble(dataCurve.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10, SPRING_FORCE);
+                                    maxPres = dataCurve.Data[ii];
                                     maxIndex = ii;
                                 }
                                 if (dataCurve.Data[ii] == 0 && dataCurve.Data[ii - 1] > 0)

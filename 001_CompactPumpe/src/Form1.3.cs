@@ -274,7 +274,7 @@ namespace CompactPumpe
             {
                 using (var bmpTemp = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "Logo.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    pictureBox1.Image = Image.FromStream(bmpTemp);
+                    using (Image image = Image.FromStream(bmpTemp)) pictureBox1.Image = new Bitmap(image);
                     bmpTemp.Close();
                     bmpTemp.Dispose();
                 }
@@ -284,7 +284,7 @@ namespace CompactPumpe
             {
                 using (var bmpTemp = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "DeviceImage.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    pictureBox2.Image = Image.FromStream(bmpTemp);
+                    using (Image image = Image.FromStream(bmpTemp)) pictureBox2.Image = new Bitmap(image);
                     bmpTemp.Close();
                     bmpTemp.Dispose();
                 }

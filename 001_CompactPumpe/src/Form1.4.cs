@@ -90,7 +90,7 @@ namespace CompactPumpe
 											this.monthCalendar2.AddDateInfo(OpDateList);
 											WaitForIt = DateTime.Now;
 
-											for (WaitForIt = DateTime.Now.AddMilliseconds(100); WaitForIt < DateTime.Now; )
+											for (WaitForIt = DateTime.Now.AddMilliseconds(100); DateTime.Now < WaitForIt; )
 											{
 												Application.DoEvents();
 											}
@@ -257,12 +257,13 @@ namespace CompactPumpe
 											OpDateList[31].Date = new DateTime(newestDate.Year, newestDate.Month, newestDate.Day);
 											this.monthCalendar2.AddDateInfo(OpDateList);
 
-											for (WaitForIt = DateTime.Now.AddMilliseconds(100); WaitForIt < DateTime.Now; )
+											for (WaitForIt = DateTime.Now.AddMilliseconds(100); DateTime.Now < WaitForIt; )
 											{
 												Application.DoEvents();
 											}
 											if (OpDateList[31].Date.ToShortDateString() != "01.01.0001")
 											{
+												this.monthCalendar2.MonthChanged -= new MonthChangedEventHandler(monthCalendar2_MonthChanged);
 												this.monthCalendar2.MonthChanged += new MonthChangedEventHandler(monthCalendar2_MonthChanged);
 												this.monthCalendar2.SelectDate(OpDateList[31].Date);
 											}
@@ -273,7 +274,7 @@ namespace CompactPumpe
 										if (dates > 0)
 										{
 											OpDateList[31].Date = new DateTime(newestDate.Year, newestDate.Month, newestDate.Day);
-											for (WaitForIt = DateTime.Now.AddMilliseconds(100); WaitForIt < DateTime.Now; )
+											for (WaitForIt = DateTime.Now.AddMilliseconds(100); DateTime.Now < WaitForIt; )
 											{
 												Application.DoEvents();
 											}
@@ -303,7 +304,7 @@ namespace CompactPumpe
 
 								// Counter 0 is never listed. Start 0 with count 5 becomes counters
 								// 1..4.
-								if (scnd == 0x00)
+								if (scnd == 0x00 && cnt > 0)
 								{
 									scnd++;
 									cnt--;
@@ -1151,7 +1152,7 @@ namespace CompactPumpe
 					{
 						if (WriteQueue[0].set == CommandSet.OperatingCurveDay)
 						{
-							WaitForIt = DateTime.Now.AddMilliseconds(200); for (; WaitForIt < DateTime.Now; ) Application.DoEvents();
+							WaitForIt = DateTime.Now.AddMilliseconds(200); for (; DateTime.Now < WaitForIt; ) Application.DoEvents();
 						}
 
 						comm.SendFrame(WriteQueue[0].set, WriteQueue[0].write, WriteQueue[0].value);

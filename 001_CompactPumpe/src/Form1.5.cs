@@ -36,11 +36,6 @@ namespace CompactPumpe
 
         private void timerPolling2_Tick(object sender, EventArgs e)
         {
-            Timer_Service_txtOperatingTime = 0;
-            Timer_Service_txtOperatingCounter = 0;
-            Timer_Service_txtServiceCounter = 0;
-            Timer_Tab3_numDesiredCurrentReference = 0;
-
             DateTime DatTime = DateTime.Now;
             if (PRODUCER_MODE)
             {

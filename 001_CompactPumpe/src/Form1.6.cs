@@ -173,9 +173,9 @@ namespace CompactPumpe
                 // it stays 0 and only sample 0 is plotted.
                 for (int n = msg.Data.Length - 1; n > 0; n--)
                 {
-                    if (msg.Data[n] > max)
+                    if (calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE) > max)
                     {
-                        max = calc.CalculateForceData(msg.Data[n] * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE);
+                        max = calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE);
                         maxIndex = n;
                     }
 
@@ -270,7 +270,7 @@ namespace CompactPumpe
                 // 180. The scale top is 5 above the larger of peak and upper limit.
                 pressure_min_calc = msg.DesiredPressure - msg.DesiredPressure * numDeriveLow.Value / 100;
                 pressure_max_calc = msg.DesiredPressure + msg.DesiredPressure * numDeriveHigh.Value / 100;
-                zed_scale_max = max > Convert.ToDouble(pressure_max_calc) ? max + 5 : Convert.ToDouble(pressure_max_calc + 5);
+                zed_scale_max = max * 2 > Convert.ToDouble(pressure_max_calc) ? max * 2 + 5 : Convert.ToDouble(pressure_max_calc + 5);
                 zed_scale_min = Convert.ToDouble(pressure_min_calc);
             }
 
@@ -291,7 +291,7 @@ namespace CompactPumpe
                             }
                             else
                             {
-                                list.Add(count, calc.CalculateForceData(msg.Data[maxIndex] * 2, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                                list.Add(count, calc.CalculateForceData(msg.Data[maxIndex] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                             }
 
                         }
@@ -447,8 +447,8 @@ namespace CompactPumpe
 
         private string PrintTime(TimeSpan t)
         {
-            // t.Hours runs 0 to 23 and t.Days is not printed, so 90000 s shows as 01:00:00.
-            return (t.Hours >= 10 ? "" : "0") + t.Hours + ":" + (t.Minutes >= 10 ? "" : "0") + t.Minutes + ":" + (t.Seconds >= 10 ? "" : "0") + t.Seconds;
+            // Hours count the days too, so 90000 s shows as 25:00:00.
+            return ((int)t.TotalHours >= 10 ? "" : "0") + (int)t.TotalHours + ":" + (t.Minutes >= 10 ? "" : "0") + t.Minutes + ":" + (t.Seconds >= 10 ? "" : "0") + t.Seconds;
         }
 
 

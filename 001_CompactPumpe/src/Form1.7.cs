@@ -298,6 +298,8 @@ namespace CompactPumpe
             
 
             pdia.ShowDialog();
+            pdia.Dispose();
+            dia.Dispose();
            
 
         }
@@ -325,8 +327,9 @@ namespace CompactPumpe
             int lineoffset;
             g.DrawRectangle(Pens.Gray, e.MarginBounds);
             Font font = new Font("Arial", 14, FontStyle.Bold);
+            Font namefont = new Font("Arial", 14);
             SizeF textsize = g.MeasureString(ProtocolName, font);
-            g.DrawString(ProtocolName, new Font("Arial", 14), Brushes.Black, new Point(e.MarginBounds.X, e.MarginBounds.Y));
+            g.DrawString(ProtocolName, namefont, Brushes.Black, new Point(e.MarginBounds.X, e.MarginBounds.Y));
             g.DrawLine(Pens.Black, e.MarginBounds.X, e.MarginBounds.Y + textsize.Height, e.MarginBounds.X + e.MarginBounds.Width, e.MarginBounds.Y + textsize.Height);
             int y = e.MarginBounds.Y + (int)textsize.Height + 20;
             int x = e.MarginBounds.X + e.MarginBounds.Width / 2 + 10;
@@ -400,6 +403,10 @@ namespace CompactPumpe
             g.DrawString(txtComment.Text, f, Brushes.Black, new RectangleF(new Point((int)x, (int)y), new SizeF(x - e.MarginBounds.X - 20, 8 * lineoffset)));
             g.DrawString(lblComment.Text, f, Brushes.Black, new Point(e.MarginBounds.X, y));
             e.HasMorePages = false;
+            font.Dispose();
+            namefont.Dispose();
+            titlefont.Dispose();
+            f.Dispose();
         }
        
         /// <summary>
@@ -554,7 +561,17 @@ namespace CompactPumpe
         }
         private void button8_Click(object sender, EventArgs e)
         {
-            comm.SendFrame(CommandSet.OperatingCounter,true,Convert.ToInt32(Service_txtServiceCounter.Text));
+            int counter;
+            try
+            {
+                counter = Convert.ToInt32(Service_txtServiceCounter.Text);
+            }
+            catch
+            {
+                MessageBox.Show(this, warningWrongSerial);
+                return;
+            }
+            comm.SendFrame(CommandSet.OperatingCounter,true,counter);
             lstPressungen.Items.Clear();
         }
         #region Languages

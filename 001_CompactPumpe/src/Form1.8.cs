@@ -247,6 +247,7 @@ namespace CompactPumpe
                 // With the numbers above, the width is 750 - 630 + 65 = 185 and x is 630 - 65 - 5
                 // = 560, at a fixed height of 90.
                 g.DrawImage(img, new Point(imgPosX[4] - ((imgPosX[4] - imgPosX[3]) / 2) - 5, newPos));
+                img.Dispose();
 
                 newPos += height + 5;
 
@@ -379,6 +380,10 @@ namespace CompactPumpe
                 pages = 0;
                 this.currentRepCurve = 0;
             }
+            headerFont.Dispose();
+            regularSmallBold.Dispose();
+            regularSmall.Dispose();
+            pagenumberFont.Dispose();
         }
 
         /// <summary>
@@ -477,7 +482,7 @@ namespace CompactPumpe
             decimal upperPressure = msg.DesiredPressure + ((msg.DesiredPressure * this.numDeriveHigh.Value) / 100);
 
             // calculate the dynamic height of y axis
-            double yMax = maxPressure > Convert.ToDouble(upperPressure) ? maxPressure + 5 : Convert.ToDouble(upperPressure + 2);
+            double yMax = maxPressure * 2 > Convert.ToDouble(upperPressure) ? maxPressure * 2 + 5 : Convert.ToDouble(upperPressure + 2);
             double yMin = (double)(lowerPressure - 2);
             // Only samples up to the peak are plotted.
             for (int i = 0; i <= maxPressurePos; i++)
@@ -573,7 +578,7 @@ namespace CompactPumpe
                 // With no resolver, external DTDs and entities in the parameter file are not
                 // fetched.
                 xDoc.XmlResolver = null;
-                xDoc.Load(this.xmlOpenDialog.FileName);
+                xDoc.Load(this.txtParameterFile.Text);
                 // Each child node needs a "name" and a "value" attribute. A name matching a
                 // control in pnlSingleParam sets that control, which is cast to NumericUpDown.
                 foreach (XmlNode node in xDoc.DocumentElement.ChildNodes)
@@ -615,7 +620,7 @@ namespace CompactPumpe
             this.WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, Convert.ToByte(this.checkBox1.Checked ? this.dtServiceDate.Value.Day : 0), true));
             this.WriteQueue.Add(new WriteValue(CommandSet.ServiceStartMonth, Convert.ToByte(this.checkBox1.Checked ? this.dtServiceDate.Value.Month : 0), true));
             this.WriteQueue.Add(new WriteValue(CommandSet.ServiceStartYear, Convert.ToUInt16(this.checkBox1.Checked ? this.dtServiceDate.Value.Year : 0), true));
-            this.WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMin, Convert.ToInt16(this.numTemperatureLimitMin.Value += 1), true));
+            this.WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMin, Convert.ToInt16(this.numTemperatureLimitMin.Value + 1), true));
             this.WriteQueue.Add(new WriteValue(CommandSet.TemperatureLimitMax, Convert.ToInt16(this.numTemperatureLimitMax.Value), true));
             this.WriteQueue.Add(new WriteValue(CommandSet.PowerOffTime, Convert.ToUInt16(this.numPowerOffTime.Value), true));
             this.WriteQueue.Add(new WriteValue(CommandSet.DesiredPressure, Convert.ToUInt16(this.numPressure.Value), true));
@@ -691,12 +696,23 @@ namespace CompactPumpe
         /// <param name="e"></param>
         private void btnDelPressingCycles_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws FormatException if the field is not a number.
-            this.comm.SendFrame(CommandSet.OperatingCounter, true, Convert.ToInt32(this.Service_txtOperatingCounter.Text));
+            // Both fields must be numbers; otherwise the warning is shown and nothing is sent.
+            int counter, service;
+            try
+            {
+                counter = Convert.ToInt32(this.Service_txtOperatingCounter.Text);
+                service = Convert.ToInt32(this.Service_txtServiceCounter.Text);
+            }
+            catch
+            {
+                MessageBox.Show(this, this.warningWrongSerial);
+                return;
+            }
+            this.comm.SendFrame(CommandSet.OperatingCounter, true, counter);
 
             // When the service counter reads 0, the local pressing log and calendar marks are
             // cleared as well.
-            if (Convert.ToInt32(this.Service_txtServiceCounter.Text) == 0)
+            if (service == 0)
             {
                 // lösch auch logbuch und dann muss man sich vorhanden daten auch auslöschen
                 this.lstPressungen.Items.Clear();

@@ -100,7 +100,8 @@ namespace CompactPumpe
             {
                 if (i == 80)
                     curve.Data[i] = (byte)((Convert.ToInt16(numPressureLimitH.Value) + 20) / 2);
-                curve.Data[i] = (byte)((Convert.ToInt16(numPressureLimitL.Value) + 5) / 2);
+                else
+                    curve.Data[i] = (byte)((Convert.ToInt16(numPressureLimitL.Value) + 5) / 2);
             }
 
             repCurves.Add(curve);
@@ -167,7 +168,7 @@ namespace CompactPumpe
                         txtComment.SelectionStart = txtComment.Text.Length;
                     }
                 }
-                else
+                else if (txtComment.SelectionStart >= 2)
                     txtComment.Text = txtComment.Text.Remove(txtComment.SelectionStart - 2, 2);
 
                 for (int i = 0; i < txtComment.Lines.Length; i++)
@@ -786,7 +787,17 @@ namespace CompactPumpe
         private void btnSetServiceCounter_Click(object sender, EventArgs e)
         {
             Service_txtServiceCounter.Text = Service_txtServiceCounter.Text;
-            comm.SendFrame(CommandSet.ServiceLimit, true, Convert.ToInt32(Service_txtServiceCounter.Text));
+            int counter;
+            try
+            {
+                counter = Convert.ToInt32(Service_txtServiceCounter.Text);
+            }
+            catch
+            {
+                MessageBox.Show(this, warningWrongSerial);
+                return;
+            }
+            comm.SendFrame(CommandSet.ServiceLimit, true, counter);
 
         }
 
@@ -798,13 +809,13 @@ namespace CompactPumpe
 
             if (DP.DeviceType.Contains("JB"))
             {
-                Service_txtSerialNumber.Text.CopyTo(0, dummy, 0, 6);
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(0, dummy, 0, 6);
                 WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName11, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.CopyTo(6, dummy, 0, 6);
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(6, dummy, 0, 6);
                 WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName12, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.CopyTo(12, dummy, 0, 6);
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(12, dummy, 0, 6);
                 WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName13, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.CopyTo(18, dummy, 0, 2);
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(18, dummy, 0, 2);
                 WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName14, tmp.GetBytes(dummy), true));
                 initialQueueCount = WriteQueue.Count;
                 StartWriteQueue();

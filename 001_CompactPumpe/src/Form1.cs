@@ -369,7 +369,7 @@ namespace CompactPumpe
             1,
             0,
             0,
-            65536});
+            0});
             this.PRM_numClampingTolerance.Location = new System.Drawing.Point(529, 215);
             this.PRM_numClampingTolerance.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.PRM_numClampingTolerance.Maximum = new decimal(new int[] {

@@ -118,8 +118,8 @@ namespace AssetInstaller
                 {
                     try
                     {
-                        var originalBmp = new System.Drawing.Bitmap(file);
-                        originalBmp.Save(Path.Combine(targetDir, "Logo.png"), System.Drawing.Imaging.ImageFormat.Png);
+                        using (var originalBmp = new System.Drawing.Bitmap(file))
+                            originalBmp.Save(Path.Combine(targetDir, "Logo.png"), System.Drawing.Imaging.ImageFormat.Png);
 
                     }
                     catch
