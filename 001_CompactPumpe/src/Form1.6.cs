@@ -173,9 +173,10 @@ namespace CompactPumpe
                 // it stays 0 and only sample 0 is plotted.
                 for (int n = msg.Data.Length - 1; n > 0; n--)
                 {
-                    if (calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE) > max)
+                    int force = calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE);
+                    if (force > max)
                     {
-                        max = calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE);
+                        max = force;
                         maxIndex = n;
                     }
 

@@ -561,12 +561,7 @@ namespace CompactPumpe
         }
         private void button8_Click(object sender, EventArgs e)
         {
-            int counter;
-            try
-            {
-                counter = Convert.ToInt32(Service_txtServiceCounter.Text);
-            }
-            catch
+            if (!int.TryParse(Service_txtServiceCounter.Text, out int counter))
             {
                 MessageBox.Show(this, warningWrongSerial);
                 return;

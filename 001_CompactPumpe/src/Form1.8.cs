@@ -697,13 +697,7 @@ namespace CompactPumpe
         private void btnDelPressingCycles_Click(object sender, EventArgs e)
         {
             // Both fields must be numbers; otherwise the warning is shown and nothing is sent.
-            int counter, service;
-            try
-            {
-                counter = Convert.ToInt32(this.Service_txtOperatingCounter.Text);
-                service = Convert.ToInt32(this.Service_txtServiceCounter.Text);
-            }
-            catch
+            if (!int.TryParse(this.Service_txtOperatingCounter.Text, out int counter) || !int.TryParse(this.Service_txtServiceCounter.Text, out int service))
             {
                 MessageBox.Show(this, this.warningWrongSerial);
                 return;

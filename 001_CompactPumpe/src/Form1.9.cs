@@ -787,12 +787,7 @@ namespace CompactPumpe
         private void btnSetServiceCounter_Click(object sender, EventArgs e)
         {
             Service_txtServiceCounter.Text = Service_txtServiceCounter.Text;
-            int counter;
-            try
-            {
-                counter = Convert.ToInt32(Service_txtServiceCounter.Text);
-            }
-            catch
+            if (!int.TryParse(Service_txtServiceCounter.Text, out int counter))
             {
                 MessageBox.Show(this, warningWrongSerial);
                 return;
