@@ -4,7 +4,7 @@
  * programming mode is a folder, named by the setting "ProgrammerFolder" in the program's config
  * (CompactPumpe.exe.config beside this library; a relative path is taken from that folder too).
  * The tool is in programming mode while that folder exists; an update writes the firmware file into it.
- * Built by 001_CompactPumpe/CompactPumpe.csproj with gcc into libFirmwareProgrammer.so.
+ * Built by CompactPumpe/CompactPumpe.csproj with gcc into libFirmwareProgrammer.so.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>

@@ -1,4 +1,4 @@
-// Stand-in for the pump tool (the device) that 001_CompactPumpe talks to over USB HID. The
+// Stand-in for the pump tool (the device) that CompactPumpe talks to over USB HID. The
 // program's UsbHidPort stand-in (stubs/UsbLibrary) reaches it over loopback TCP.
 //
 //   mono PumpStub.exe <pumpfile> <port>      e.g.  mono PumpStub.exe sample.pump 5750
