@@ -12,7 +12,7 @@ namespace CompactPumpe
         /// <summary>
         /// In decimal arrays, last 65536 means one decimal place: {1,0,0,65536} is 0.1.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeParameterLayout()
         {
             //
             //Tab3_chkAutoPress

@@ -11,7 +11,7 @@ namespace CompactPumpe
 		/// <summary>
 		/// Lays out service, producer and tab-page controls, and wires their click handlers.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeServiceLayout()
 		{
 			ComponentResourceManager resources =
                 new ComponentResourceManager(typeof(Form1));
