@@ -61,7 +61,7 @@ namespace CompactPumpe
         public ushort DeviceInit_Curve  = 0x0008;
         public ushort DeviceInit_CurveDone  = 0x0010;
         public ushort DeviceInit_Done  = 0x1000;
-        private byte[] packetPressung = new byte[256];
+        private byte[] packetPressung = new byte[DataCurve.Size];
         private DateTime SystemDate = DateTime.Now;
         private DateTime ServiceDate = DateTime.Now;
         #endregion
@@ -131,10 +131,9 @@ namespace CompactPumpe
             calc = new Calculations(this);
             func = new Functions(this);
 
-            Size defaultSize = ClientSize;
             // The width is captured before any resize. It is reused for the height fit and the
             // status label below.
-            w = defaultSize.Width;
+            w = ClientSize.Width;
 
             DP.DeviceExtName1 = INIT_STRING;
             DP.DeviceExtNumber1 = INIT_STRING;
@@ -262,31 +261,31 @@ namespace CompactPumpe
             tabControl1.SelectedTab = tabPage1;
 
             /*new Thread is used because of its delay*/
-            var oThread1 = new Thread(Test);
+            var animationThread = new Thread(AnimateGauges);
             // As a background thread, it does not keep the process alive if the window is closed
             // during the animation.
-            oThread1.IsBackground = true;
-            oThread1.Start();
+            animationThread.IsBackground = true;
+            animationThread.Start();
 
             // Both pictures are optional. If a file is missing, that picture box keeps whatever
             // image it already has.
             if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "Logo.png")))
             {
-                using (var bmpTemp = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "Logo.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (var imageStream = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "Logo.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    using (Image image = Image.FromStream(bmpTemp)) pictureBox1.Image = new Bitmap(image);
-                    bmpTemp.Close();
-                    bmpTemp.Dispose();
+                    using (Image image = Image.FromStream(imageStream)) pictureBox1.Image = new Bitmap(image);
+                    imageStream.Close();
+                    imageStream.Dispose();
                 }
             }
 
             if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "DeviceImage.png")))
             {
-                using (var bmpTemp = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "DeviceImage.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (var imageStream = new System.IO.FileStream(System.IO.Path.Combine(Application.StartupPath, "DeviceImage.png"), System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    using (Image image = Image.FromStream(bmpTemp)) pictureBox2.Image = new Bitmap(image);
-                    bmpTemp.Close();
-                    bmpTemp.Dispose();
+                    using (Image image = Image.FromStream(imageStream)) pictureBox2.Image = new Bitmap(image);
+                    imageStream.Close();
+                    imageStream.Dispose();
                 }
             }
 
@@ -295,7 +294,7 @@ namespace CompactPumpe
 
             // If the window's bottom edge, less 20 px, ends above the tool-info panel, the height
             // grows to the panel's bottom plus 60. The width stays at w.
-            if ((int)Location.Y + (int)ClientSize.Height - 20 < pnlToolInfo.Location.Y + pnlToolInfo.Height)/*fit window layout in small window*/
+            if (Location.Y + ClientSize.Height - 20 < pnlToolInfo.Location.Y + pnlToolInfo.Height)/*fit window layout in small window*/
             {
                 this.Size = new Size(w, pnlToolInfo.Location.Y + pnlToolInfo.Height + 60);
                 this.Refresh();
@@ -321,7 +320,7 @@ namespace CompactPumpe
         }
 
         /*animation of gauge instruments*/
-        private void Test()
+        private void AnimateGauges()
         {
             System.Threading.Thread.Sleep(200);
             // The sweep takes 20 steps of MaxValue / 20. With a MaxValue of 100, k is 5 and the
@@ -329,7 +328,7 @@ namespace CompactPumpe
             float k = gaugeTemp.MaxValue / 20;
             float ky = gaugeVoltage.MaxValue / 20;
 
-            SetVal instance = new SetVal(SetValue);
+            SetVal setGauges = new SetVal(SetValue);
 
             try
             {
@@ -338,7 +337,7 @@ namespace CompactPumpe
                     // The gauges are UI controls, so each update is marshalled to the UI thread
                     // through Invoke. If Invoke throws, for example once the form has closed, the
                     // sweep stops there.
-                    gaugeTemp.Invoke(instance, gaugeTemp, gaugeVoltage, k * i, ky * i);
+                    gaugeTemp.Invoke(setGauges, gaugeTemp, gaugeVoltage, k * i, ky * i);
                     System.Threading.Thread.Sleep(25);
                 }
 
@@ -346,7 +345,7 @@ namespace CompactPumpe
 
                 for (int i = 1; i <= 20; i++)
                 {
-                    gaugeTemp.Invoke(instance, gaugeTemp, gaugeVoltage, gaugeTemp.MaxValue - k * i, gaugeVoltage.MaxValue - ky * i);
+                    gaugeTemp.Invoke(setGauges, gaugeTemp, gaugeVoltage, gaugeTemp.MaxValue - k * i, gaugeVoltage.MaxValue - ky * i);
                     // The pause grows by 2 ms each step, so the fall slows down. It takes 27 + 29
                     // + ... + 65 = 920 ms, against 500 ms for the rise.
                     System.Threading.Thread.Sleep(25 + i * 2);
@@ -359,7 +358,7 @@ namespace CompactPumpe
             {
                 // This reset is in its own try block, so it is still tried after the sweep has
                 // ended early.
-                gaugeTemp.Invoke(instance, gaugeTemp, gaugeVoltage, Convert.ToSingle(0), Convert.ToSingle(0));
+                gaugeTemp.Invoke(setGauges, gaugeTemp, gaugeVoltage, Convert.ToSingle(0), Convert.ToSingle(0));
             }
             catch
             { }
