@@ -20,10 +20,9 @@ namespace CompactPumpe
 		{
 			if (this.InvokeRequired)
 			{
-				OnDataRecieved dc = new OnDataRecieved(usbHid_OnDataRecieved);
 				// BeginInvoke queues the same handler on the UI thread and returns, so the
 				// receiving thread is not blocked.
-				this.BeginInvoke(dc, new object[] { sender, args });
+				this.BeginInvoke(new OnDataRecieved(usbHid_OnDataRecieved), new object[] { sender, args });
 			}
 			else
 			{
@@ -62,7 +61,7 @@ namespace CompactPumpe
 								// displayed, 502 stays 502 and 507 becomes 501.
 								tempOpCnt = BitConverter.ToUInt32(p.byteData, 0);
 
-								if (((long)tempOpCnt) < Convert.ToInt32(this.txtOperatingCounter.Text) || ((long)tempOpCnt) > (Convert.ToInt32(this.txtOperatingCounter.Text) + 2))
+								if (tempOpCnt < Convert.ToInt32(this.txtOperatingCounter.Text) || tempOpCnt > (Convert.ToInt32(this.txtOperatingCounter.Text) + 2))
 								{
 									tempOpCnt = (UInt32)(Convert.ToInt32(this.txtOperatingCounter.Text) + 1);
 								}
@@ -140,22 +139,22 @@ namespace CompactPumpe
 									// The request is the 4-byte curve id followed by the 2-byte
 									// packet number, both in BitConverter byte order.
 									byte[] cmd = new byte[6];
-									byte[] temp1;
-									byte[] temp2;
+									byte[] curveIdBytes;
+									byte[] packetNumberBytes;
 
 									// The newest curve is addressed by the operating counter text,
 									// otherwise by the selected list entry. The print dialog
 									// overrides both with its current id.
-									temp1 = BitConverter.GetBytes(Convert.ToInt32(getNewestCurve ? this.txtOperatingCounter.Text : this.lstPressungen.SelectedItem));
+									curveIdBytes = BitConverter.GetBytes(Convert.ToInt32(getNewestCurve ? this.txtOperatingCounter.Text : this.lstPressungen.SelectedItem));
 
 									if (printDialog != null)
 									{
-										temp1 = BitConverter.GetBytes(Convert.ToInt32(repCurveIds[currentRecvRepCurve]));
+										curveIdBytes = BitConverter.GetBytes(repCurveIds[currentRecvRepCurve]);
 									}
-									temp2 = BitConverter.GetBytes((UInt16)(packet + 1));
+									packetNumberBytes = BitConverter.GetBytes((UInt16)(packet + 1));
 
-									Array.Copy(temp1, 0, cmd, 0, 4);
-									Array.Copy(temp2, 0, cmd, 4, 2);
+									Array.Copy(curveIdBytes, 0, cmd, 0, 4);
+									Array.Copy(packetNumberBytes, 0, cmd, 4, 2);
 
 									comm.SendFrame(CommandSet.OperatingCurve, false, cmd);
 									return;
@@ -213,7 +212,7 @@ namespace CompactPumpe
 								// an offset from 2000.
 								if (p.byteData[0] != 0x00 && p.byteData[1] != 0x00)
 								{
-									int year = p.byteData[0] + (int)2000;
+									int year = p.byteData[0] + 2000;
 									int month = p.byteData[1];
 									// Bytes 2..5 are a day bitmask where bit i means day i. For
 									// example, 0x00000006 marks days 1 and 2.
@@ -224,17 +223,17 @@ namespace CompactPumpe
 									{
 										if (((1 << i) & dates) != 0)
 										{
-											DateTime temp = new DateTime(year, month, i);
-											if (!OperatingDates.Contains(temp))
+											DateTime day = new DateTime(year, month, i);
+											if (!OperatingDates.Contains(day))
 											{
-												OperatingDates.Add(temp);
+												OperatingDates.Add(day);
 											}
 
-											SetDayInfo(temp);                                     
+											SetDayInfo(day);                                     
 
 											// The loop ascends, so newestDate ends on the highest
 											// marked day.
-											newestDate = temp;
+											newestDate = day;
 										}
 									}
 									if (printDialog == null)
@@ -299,19 +298,19 @@ namespace CompactPumpe
 							case CommandSet.OperatingCurveDay: //CMD 35 erhalten //Datenabfrage für gepeicherte Tage
 								// The day reply gives the first pressing counter (4 bytes) and how
 								// many follow (2 bytes).
-								UInt32 scnd = BitConverter.ToUInt32(p.byteData, 0);
+								UInt32 firstCounter = BitConverter.ToUInt32(p.byteData, 0);
 								UInt32 cnt = BitConverter.ToUInt16(p.byteData, 4);
 
 								// Counter 0 is never listed. Start 0 with count 5 becomes counters
 								// 1..4.
-								if (scnd == 0x00 && cnt > 0)
+								if (firstCounter == 0x00 && cnt > 0)
 								{
-									scnd++;
+									firstCounter++;
 									cnt--;
 								}
 
 								// A range starting beyond the known operating counter is ignored.
-								if (scnd <= TP.OperatingCounter)
+								if (firstCounter <= TP.OperatingCounter)
 								{
 									if (cnt > 0) //aktualisieren der OperatorCurveListbox
 									{
@@ -327,12 +326,12 @@ namespace CompactPumpe
 												{
 													this.lstPressungen.Refresh();
 													// Counters already listed are not added twice.
-													if (!this.lstPressungen.Items.Contains(scnd + (UInt32)x))
-														this.lstPressungen.Items.Add(scnd + (UInt32)x);
+													if (!this.lstPressungen.Items.Contains(firstCounter + (UInt32)x))
+														this.lstPressungen.Items.Add(firstCounter + (UInt32)x);
 												}
 												else
 												{
-													printDialog.AddPressung(scnd + (UInt32)x);
+													printDialog.AddPressung(firstCounter + (UInt32)x);
 													printDialog.Refresh();
 												}
 												if (x > 0)
@@ -396,13 +395,13 @@ namespace CompactPumpe
 							{
 								// Bytes 1, 3 and 4 are read as three ASCII digits giving the
 								// numeric version. ConfigFlags compares that number against 175.
-								byte[] cmd = { p.byteData[1], p.byteData[3], p.byteData[4] };
+								byte[] versionDigits = { p.byteData[1], p.byteData[3], p.byteData[4] };
 								firmwareVersion = System.Text.Encoding.ASCII.GetString(p.byteData, 0, 6).Trim();
 								firmwareVersion = firmwareVersion.Replace("\0", string.Empty);
 
 								if (firmwareVersion != string.Empty)
 								{
-                                    TP.FirmwareVersionNumber = Convert.ToUInt16(System.Text.Encoding.ASCII.GetString(cmd, 0, 3));
+                                    TP.FirmwareVersionNumber = Convert.ToUInt16(System.Text.Encoding.ASCII.GetString(versionDigits, 0, 3));
 								}
 
 								if (SYDAZO_CP10 || SYDAZO_CP20 || SYDAZO_CC20) this.txtFWVersion.Text = firmwareVersion;
@@ -444,7 +443,7 @@ namespace CompactPumpe
 
 							case CommandSet.OperatingHours: //Laufzeit CMD 87
 								DP.OperatingHours = Convert.ToUInt32(p.data);
-								this.txtOperatingTime.Text = PrintTime(TimeSpan.FromSeconds((double)Convert.ToDouble(p.data)));
+								this.txtOperatingTime.Text = PrintTime(TimeSpan.FromSeconds(Convert.ToDouble(p.data)));
 								break;
 
 							
@@ -496,7 +495,7 @@ namespace CompactPumpe
 								{
 									// An invalid date from the device keeps the previous
 									// SystemDate.
-									SystemDate = new DateTime(p.byteData[0] + (int)2000, p.byteData[1], p.byteData[2]);
+									SystemDate = new DateTime(p.byteData[0] + 2000, p.byteData[1], p.byteData[2]);
 									this.txtSystemDate.Text = SystemDate.ToShortDateString();
 								}
 								catch
@@ -594,7 +593,7 @@ namespace CompactPumpe
                                     DP.DesiredPressureLimitH = Convert.ToUInt16(this.numPressure.Value);
                                 }
 
-								this.numPressureCusMax.Value = this.numPressureCusMax_Service.Value = (decimal)DP.DesiredPressureLimitH; //max 50 bar
+								this.numPressureCusMax.Value = this.numPressureCusMax_Service.Value = DP.DesiredPressureLimitH; //max 50 bar
 								break;
 
 							case CommandSet.DesiredPressureLimitL: //DesiredPressureLimitL CMD 59
@@ -607,7 +606,7 @@ namespace CompactPumpe
                                     DP.DesiredPressureLimitL = Convert.ToUInt16(this.numPressure.Value);
                                 }
 
-								this.numPressureCusMin.Value = this.numPressureCusMin_Service.Value = (decimal)DP.DesiredPressureLimitL;
+								this.numPressureCusMin.Value = this.numPressureCusMin_Service.Value = DP.DesiredPressureLimitL;
 								break;
 
 							case CommandSet.Current_Limit: //Current_Limit CMD 63
@@ -692,12 +691,12 @@ namespace CompactPumpe
 
 							case CommandSet.HoldTime: //HoldTime CMD 86
 								DP.HoldTime = Convert.ToUInt16(p.data);
-								this.Tab3_numHoldTime.Value = (decimal)Convert.ToUInt16(p.data);
+								this.Tab3_numHoldTime.Value = Convert.ToUInt16(p.data);
 								break;
 
 							case CommandSet.DeviceOverrunTime: //DeviceOverrunTime CMD 75
 								DP.DeviceOverrunTime = Convert.ToUInt16(p.data);
-								this.Tab3_numDeviceOverrunTime.Value = (decimal)Convert.ToUInt16(p.data);
+								this.Tab3_numDeviceOverrunTime.Value = Convert.ToUInt16(p.data);
 								break;
 
 							case CommandSet.CorrelationFactor1: //CorrelationFactor CMD 89
@@ -959,10 +958,10 @@ namespace CompactPumpe
 									// Older firmware keeps only the high byte and forces
 									// CuttDetection, so 0x1234 becomes 0x1200 | CuttDetection. All
 									// mode controls are then locked.
-									UInt16 temp = Convert.ToUInt16(p.data);
-									temp &= 0xFF00;
-									temp |= CuttDetection; //keep old values but set the cutt fuction to 1
-									DP.ConfigFlags = TP.ConfigFlags = temp;
+									UInt16 configFlags = Convert.ToUInt16(p.data);
+									configFlags &= 0xFF00;
+									configFlags |= CuttDetection; //keep old values but set the cutt fuction to 1
+									DP.ConfigFlags = TP.ConfigFlags = configFlags;
 
 									this.txtDevCharacteristics.Text = string.Format("0x{0:X}", p.data);
 									Tab3_chkSensorlessControl.Checked = false;
