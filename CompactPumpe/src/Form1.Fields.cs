@@ -38,7 +38,7 @@ namespace CompactPumpe
         private int initialQueueCount = 0;
         private int RequestCounter = 0;
         private int PollingCounter = 0;
-        private int PollingCounter2 = 0;
+        private int blinkCounter = 0;
         private int pollingInterval1 = 0;
         private int pollingInterval2 = 0;
         private int StoreButtonEnableTime = 0;

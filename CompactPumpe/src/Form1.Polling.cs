@@ -45,9 +45,9 @@ namespace CompactPumpe
             }
             // The offline indicator toggles on every fifth tick (the counter runs 0 to 4), giving
             // a slow blink.
-            if (PollingCounter2 < 4)
+            if (blinkCounter < 4)
             {
-                PollingCounter2++;
+                blinkCounter++;
             }
             else
             {
@@ -59,7 +59,7 @@ namespace CompactPumpe
                     else
                         this.txtIndicator.Visible = true;
                 }
-                PollingCounter2 = 0;
+                blinkCounter = 0;
             }
             if (Timer_DesiredValue > 0)
             {
@@ -145,11 +145,11 @@ namespace CompactPumpe
             // TimeStamp marks the start of a TimeScale-long slice on the millisecond-of-second
             // clock, so it wraps at 1000. Zero means "no slice running", so a start value of 0 is
             // stored as 1.
-            uint timestmap = (uint)DateTime.Now.Millisecond;
+            uint nowMs = (uint)DateTime.Now.Millisecond;
             if (TimeStamp == 0)
             {
-                if (timestmap > 0)
-                    TimeStamp = timestmap;
+                if (nowMs > 0)
+                    TimeStamp = nowMs;
                 else
                     TimeStamp = 1;
             }
@@ -157,9 +157,9 @@ namespace CompactPumpe
             {
                 // The second branch handles the wrap. With TimeStamp 900 and now 50, the elapsed
                 // time is 50 + (1000 - 900) = 150 ms, and the slice ends if TimeScale <= 150.
-                if (timestmap > TimeStamp && (timestmap - TimeStamp) >= TimeScale)
+                if (nowMs > TimeStamp && (nowMs - TimeStamp) >= TimeScale)
                     TimeStamp = 0;
-                else if (timestmap < TimeStamp && (timestmap + (1000-TimeStamp)) >= TimeScale)
+                else if (nowMs < TimeStamp && (nowMs + (1000-TimeStamp)) >= TimeScale)
                     TimeStamp = 0;
             }
 
@@ -365,13 +365,13 @@ namespace CompactPumpe
             {
                 curve_counter = Convert.ToInt32(txtCurveCounter.Text);
             }
-            // The frame is the 4-byte curve number followed by the low 2 bytes of chart index 0,
+            // The frame is the 4-byte curve number followed by the low 2 bytes of packet number 0,
             // in machine byte order. For curve 1234 on x86 this is D2 04 00 00 00 00.
             byte[] buff = new byte[6];
             byte[] curve = BitConverter.GetBytes(curve_counter);
-            byte[] chart = BitConverter.GetBytes(0);
+            byte[] packet = BitConverter.GetBytes(0);
             Array.Copy(curve, 0, buff, 0, 4);
-            Array.Copy(chart, 0, buff, 4, 2);
+            Array.Copy(packet, 0, buff, 4, 2);
             comm.SendFrame(CommandSet.OperatingCurve, false, buff);
         }
 
@@ -380,8 +380,8 @@ namespace CompactPumpe
             //Desired Pressure Variant
             if (DP.DesiredPressureLimitH > DP.DesiredPressureLimitL && ((DP.ConfigFlags & SensorlessControl) == 0))
             {
-                numDesiredValue.Maximum = (decimal)DP.DesiredPressureLimitH;
-                numDesiredValue.Minimum = (decimal)DP.DesiredPressureLimitL;
+                numDesiredValue.Maximum = DP.DesiredPressureLimitH;
+                numDesiredValue.Minimum = DP.DesiredPressureLimitL;
                 numDesiredValue.Enabled = true;
                 numDesiredValue.Visible = true;
                 ToolInf_lblDesiredValue.Visible = true;
@@ -423,13 +423,10 @@ namespace CompactPumpe
 
         private void CheckDateTime()
         {
-            uint DevTime = 0;
             DateTime TimeOutFrame;
-            DateTime now = DateTime.Now;
-            TimeSpan ts = now.TimeOfDay;
-            DevTime = Convert.ToUInt32(ts.TotalSeconds);
+            uint pcSeconds = Convert.ToUInt32(DateTime.Now.TimeOfDay.TotalSeconds);
             //*--- time difference if greater then 30 min combine with day difference
-            if (Math.Abs(DevTime - SystemDate.TimeOfDay.TotalSeconds) >= 30 * 60 ||
+            if (Math.Abs(pcSeconds - SystemDate.TimeOfDay.TotalSeconds) >= 30 * 60 ||
                 SystemDate.ToShortDateString() != DateTime.Now.ToShortDateString())
             {
                 if (MessageBox.Show(btnDateTime.Text + "?\n\n" + pnlTime_Service.Text +
@@ -473,10 +470,9 @@ namespace CompactPumpe
         private void ShowErrors()
         {
             String error = "";
-            Array systemErrList = Enum.GetValues(typeof(SystemErrors));
             // Each enum value is tested as a bit against the error word; matching texts are joined
             // with ", ". A value of 0 never matches, and values without a case add nothing.
-            foreach (int val in systemErrList)
+            foreach (int val in Enum.GetValues(typeof(SystemErrors)))
             {
                 if((val & (int)this.systemErr) > 0)
                 {
@@ -491,8 +487,7 @@ namespace CompactPumpe
                     }
                 }
             }
-            Array AkkuErrList = Enum.GetValues(typeof(AkkuErrors));
-            foreach (int val in AkkuErrList)
+            foreach (int val in Enum.GetValues(typeof(AkkuErrors)))
             {
                 if ((val & (int)this.akkuErr) > 0)
                 {
@@ -507,8 +502,7 @@ namespace CompactPumpe
                     }
                 }
             }
-            Array HardwareErrList = Enum.GetValues(typeof(HardwareErrors));
-            foreach (int val in HardwareErrList)
+            foreach (int val in Enum.GetValues(typeof(HardwareErrors)))
             {
                 if ((val & (int)this.hardwErr) > 0)
                 {
@@ -556,8 +550,7 @@ namespace CompactPumpe
         private String GetErrors(SystemErrors systemErr, AkkuErrors akkuErr, HardwareErrors hardwErr)
         {
             String error = "";
-            Array systemErrList = Enum.GetValues(typeof(SystemErrors));
-            foreach (int val in systemErrList)
+            foreach (int val in Enum.GetValues(typeof(SystemErrors)))
             {
                 if((val & (int)systemErr) > 0)
                 {
@@ -572,8 +565,7 @@ namespace CompactPumpe
                     }
                 }
             }
-            Array AkkuErrList = Enum.GetValues(typeof(AkkuErrors));
-            foreach (int val in AkkuErrList)
+            foreach (int val in Enum.GetValues(typeof(AkkuErrors)))
             {
                 if ((val & (int)akkuErr) > 0)
                 {
@@ -588,8 +580,7 @@ namespace CompactPumpe
                     }
                 }
             }
-            Array HardwareErrList = Enum.GetValues(typeof(HardwareErrors));
-            foreach (int val in HardwareErrList)
+            foreach (int val in Enum.GetValues(typeof(HardwareErrors)))
             {
                 if ((val & (int)hardwErr) > 0)
                 {
