@@ -24,7 +24,7 @@ namespace CompactPumpe
 
             int max = 0;
             int maxIndex = 0;
-            int data_lenght = 0;
+            int lastIndex = 0;
 
             double zed_scale_min = 0;
 
@@ -59,10 +59,8 @@ namespace CompactPumpe
                 txtCurveChipTemp.Text = CalcDegFar(msg.BoardTemperature).ToString();
 
             }
-            TimeSpan t = new TimeSpan();
             // OperatingHours is taken as a count of seconds.
-            t = TimeSpan.FromSeconds(msg.OperatingHours);
-            txtCurveRunningTime.Text = PrintTime(t);
+            txtCurveRunningTime.Text = PrintTime(TimeSpan.FromSeconds(msg.OperatingHours));
 
             // The top bit of CorrFactor marks a curve recorded as process data, shown in percent.
             // It is masked off here because the remaining 31 bits are divided by
@@ -84,11 +82,11 @@ namespace CompactPumpe
                 // otherwise it is multiplied by 10 first. The piston diameter is stored in tenths.
                 if ((msg.Warnings & 0x1000) > 0)
                 {
-                    txtCurveMaxPressure.Text = Convert.ToString(calc.CalculateForceData( Convert.ToInt32(msg.MaxPressure), Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                    txtCurveMaxPressure.Text = Convert.ToString(calc.CalculateForceData( msg.MaxPressure, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                 }
                 else
                 {
-                    txtCurveMaxPressure.Text = Convert.ToString(calc.CalculateForceData(Convert.ToInt32(msg.MaxPressure) * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                    txtCurveMaxPressure.Text = Convert.ToString(calc.CalculateForceData(msg.MaxPressure * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                 }
             }
             else if (CurrentProcessDataCurve)
@@ -168,7 +166,7 @@ namespace CompactPumpe
             if (FORCE_DATA)
             {
                 // All three scans run backwards from the last sample down to index 1, so index 0
-                // is never taken as the peak. data_lenght ends as the last index before the first
+                // is never taken as the peak. lastIndex ends as the last index before the first
                 // zero that follows data: Data {0,5,9,7,0,0} gives 3. If no zero follows the data
                 // it stays 0 and only sample 0 is plotted.
                 for (int n = msg.Data.Length - 1; n > 0; n--)
@@ -182,7 +180,7 @@ namespace CompactPumpe
 
                     if (msg.Data[n] == 0 && msg.Data[n - 1] > 0)
                     {
-                        data_lenght = n - 1;
+                        lastIndex = n - 1;
                     }
                 }
             }
@@ -198,7 +196,7 @@ namespace CompactPumpe
 
                     if (msg.Data[n] == 0 && msg.Data[n - 1] > 0)
                     {
-                        data_lenght = n - 1;
+                        lastIndex = n - 1;
                     }
                 }
 
@@ -226,7 +224,7 @@ namespace CompactPumpe
 
                     if (msg.Data[n] == 0 && msg.Data[n - 1] > 0)
                     {
-                        data_lenght = n - 1;
+                        lastIndex = n - 1;
                     }
                 }
             }
@@ -243,7 +241,7 @@ namespace CompactPumpe
             PointPairList list = new PointPairList();
             // The x axis is in seconds at 50 ms per sample; StartCount 20 places the first sample
             // at 1.0 s.
-            double count = msg.StartCount * 0.05;
+            double time = msg.StartCount * 0.05;
 
             // The origin point makes the line rise from zero to the first sample.
             list.Add(0, 0);
@@ -277,7 +275,7 @@ namespace CompactPumpe
 
             if (FORCE_DATA)
             {
-                for (int n = 0; n <= data_lenght; n++)
+                for (int n = 0; n <= lastIndex; n++)
                 {
                     if (n == maxIndex)
                     {
@@ -288,11 +286,11 @@ namespace CompactPumpe
                         {
                             if (msg.MaxPressure > msg.Data[maxIndex] * 2)
                             {
-                                list.Add(count, calc.CalculateForceData(msg.MaxPressure, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                                list.Add(time, calc.CalculateForceData(msg.MaxPressure, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                             }
                             else
                             {
-                                list.Add(count, calc.CalculateForceData(msg.Data[maxIndex] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                                list.Add(time, calc.CalculateForceData(msg.Data[maxIndex] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                             }
 
                         }
@@ -300,11 +298,11 @@ namespace CompactPumpe
                         {
                             if (msg.MaxPressure > msg.Data[maxIndex] * 2)
                             {
-                                list.Add(count, calc.CalculateForceData(msg.MaxPressure * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                                list.Add(time, calc.CalculateForceData(msg.MaxPressure * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                             }
                             else
                             {
-                                list.Add(count, calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                                list.Add(time, calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                             }
                         }
                     }
@@ -312,9 +310,9 @@ namespace CompactPumpe
                     {
                         // Samples are stored at half value, so every plotted point doubles them;
                         // for newtons they are also multiplied by 10 before conversion.
-                        list.Add(count, calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                        list.Add(time, calc.CalculateForceData(msg.Data[n] * 2 * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                     }
-                    count += 0.05;
+                    time += 0.05;
                 }
 
                 // Only the force view adds a hold phase: one point per 50 ms of HoldTime at the
@@ -325,21 +323,21 @@ namespace CompactPumpe
                 {
                     if ((msg.Warnings & 0x1000) > 0)
                     {
-                        list.Add(count, calc.CalculateForceData(msg.MaxPressure, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                        list.Add(time, calc.CalculateForceData(msg.MaxPressure, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                     }
                     else
                     {
-                        list.Add(count, calc.CalculateForceData(msg.MaxPressure * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
+                        list.Add(time, calc.CalculateForceData(msg.MaxPressure * 10, Convert.ToDouble(msg.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10.0, SPRING_FORCE));
                     }
-                    count += 0.05;
+                    time += 0.05;
                 }
                 // The closing zero sits 1 ms after the last point so its x value stays distinct
                 // and the drop draws almost vertically.
-                list.Add(count + 0.001, 0);
+                list.Add(time + 0.001, 0);
             }
             else if (CurrentProcessDataCurve)
             {
-                for (int n = 0; n <= data_lenght; n++)
+                for (int n = 0; n <= lastIndex; n++)
                 {
                     // Without a desired pressure no point is added but time still advances, so the
                     // closing zero lands after a gap.
@@ -350,52 +348,52 @@ namespace CompactPumpe
 
                             if (msg.MaxPressure > msg.Data[maxIndex] * 2)
                             {
-                                list.Add(count, msg.MaxPressure * 100 / msg.DesiredPressure);
+                                list.Add(time, msg.MaxPressure * 100 / msg.DesiredPressure);
                             }
                             else
                             {
-                                list.Add(count, msg.Data[n] * 2 * 100 / msg.DesiredPressure);
+                                list.Add(time, msg.Data[n] * 2 * 100 / msg.DesiredPressure);
                             }
 
                         }
                         else
                         {
-                            list.Add(count, msg.Data[n] * 2 * 100 / msg.DesiredPressure);
+                            list.Add(time, msg.Data[n] * 2 * 100 / msg.DesiredPressure);
                         }
                     }
-                    count += 0.05;
+                    time += 0.05;
                 }
-                list.Add(count + 0.001, 0);
+                list.Add(time + 0.001, 0);
             }
             else
             {
-                for (int n = 0; n <= data_lenght; n++)
+                for (int n = 0; n <= lastIndex; n++)
                 {
                     if (n == maxIndex)
                     {
                         if (msg.MaxPressure > msg.Data[maxIndex] * 2)
                         {
-                            list.Add(count, msg.MaxPressure);
+                            list.Add(time, msg.MaxPressure);
                         }
                         else
                         {
-                            list.Add(count, msg.Data[n] * 2);
+                            list.Add(time, msg.Data[n] * 2);
                         }
                     }
                     else
                     {
-                        list.Add(count, msg.Data[n] * 2);
+                        list.Add(time, msg.Data[n] * 2);
                     }
-                    count += 0.05;
+                    time += 0.05;
                 }
-                list.Add(count + 0.001, 0);
+                list.Add(time + 0.001, 0);
             }
 
             LineItem myCurve = zedGraphControl1.GraphPane.AddCurve("Curve", list, Color.Black, SymbolType.None);
             myCurve.Line.Color = Color.Blue;
             myCurve.Line.Width = 2;
             // The x axis ends 0.1 s after the closing zero point.
-            zedGraphControl1.GraphPane.XAxis.Scale.Max = count + 0.1;
+            zedGraphControl1.GraphPane.XAxis.Scale.Max = time + 0.1;
             // 5 % headroom above the scale top: 180 becomes 189.
             zedGraphControl1.GraphPane.YAxis.Scale.Max = zed_scale_max * 1.05;
             zedGraphControl1.GraphPane.XAxis.Title.Text = "[sec]";
@@ -679,7 +677,7 @@ namespace CompactPumpe
             WriteQueue.Add(new WriteValue(CommandSet.HoldTime, System.Convert.ToUInt16(Tab3_numHoldTime.Value), true));
             WriteQueue.Add(new WriteValue(CommandSet.DeviceOverrunTime, System.Convert.ToUInt16(Tab3_numDeviceOverrunTime.Value), true));
             // ConfigFlags and ForceDeviation come from DP, not from a form control.
-            WriteQueue.Add(new WriteValue(CommandSet.ConfigFlags, System.Convert.ToUInt16(DP.ConfigFlags), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ConfigFlags, DP.ConfigFlags, true));
             // Stored in tenths, matching the division by 10 in the curve force conversion: 12.5 is
             // written as 125.
             WriteQueue.Add(new WriteValue(CommandSet.PistonDiameter, System.Convert.ToUInt16(Tab3_numPistonDiameter.Value * 10), true));
@@ -688,7 +686,7 @@ namespace CompactPumpe
             // Scaled by CORR_FACTOR_MULTIPLIER, the inverse of the division used when curves are
             // converted.
             WriteQueue.Add(new WriteValue(CommandSet.CorrelationFactor1, System.Convert.ToInt32(Convert.ToDouble(PRM_numCorrelationFactor.Value) * CORR_FACTOR_MULTIPLIER), true));
-            WriteQueue.Add(new WriteValue(CommandSet.ForceDeviation, System.Convert.ToUInt16(DP.ForceDeviation), true));
+            WriteQueue.Add(new WriteValue(CommandSet.ForceDeviation, DP.ForceDeviation, true));
 
             // Counted before the head is removed, so it includes the first write.
             initialQueueCount = WriteQueue.Count;
