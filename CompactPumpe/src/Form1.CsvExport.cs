@@ -141,15 +141,15 @@ namespace CompactPumpe
             int maxIndex = 0;
             int lastIndex = 0;
 
-            FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
-            openFileDialog1.SelectedPath = "D:\\";
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.SelectedPath = "D:\\";
 
             string filepath = "";
-            string dir = "";
+            string text = "";
             string desiredPressure = "";
             string maxPressure = "";
 
-            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+            if (folderDialog.ShowDialog(this) == DialogResult.OK)
             {
                 // This is checked before the name is built, because the name reads
                 // repCurveIds[repCurves.Count - 1], which would index -1 on an empty list.
@@ -157,11 +157,11 @@ namespace CompactPumpe
                     return;
                 // Serial "1234" with ids 5 to 120 gives "1234 000005-000120.csv". repCurveIds must
                 // hold at least repCurves.Count entries.
-                dir = txtSerial.Text + " " + repCurveIds[0].ToString("000000") + "-" + repCurveIds[repCurves.Count - 1].ToString("000000") + ".csv";
-                filepath = System.IO.Path.Combine(openFileDialog1.SelectedPath, dir);
+                text = txtSerial.Text + " " + repCurveIds[0].ToString("000000") + "-" + repCurveIds[repCurves.Count - 1].ToString("000000") + ".csv";
+                filepath = System.IO.Path.Combine(folderDialog.SelectedPath, text);
                 // The box only offers OK, so the condition is true whenever the file exists. An
                 // existing export is never overwritten, and the method returns without writing.
-                if (File.Exists(filepath) && (System.Windows.Forms.MessageBox.Show("CSV-file:\n\n" + dir + "\n\nalready exists!", " "
+                if (File.Exists(filepath) && (System.Windows.Forms.MessageBox.Show("CSV-file:\n\n" + text + "\n\nalready exists!", " "
                         , MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK))
                     return;
 
@@ -217,9 +217,9 @@ namespace CompactPumpe
                             // otherwise it is multiplied by 10 first. PistonDiameter is in 1/10
                             // mm, so 140 is passed as 14.0.
                             if ((dataCurve.Warnings & 0x1000) > 0)
-                                maxPressure = Convert.ToString(calc.CalculateForceData(Convert.ToInt32(dataCurve.MaxPressure), Convert.ToDouble(dataCurve.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10, SPRING_FORCE));
+                                maxPressure = Convert.ToString(calc.CalculateForceData(dataCurve.MaxPressure, Convert.ToDouble(dataCurve.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10, SPRING_FORCE));
                             else
-                                maxPressure = Convert.ToString(calc.CalculateForceData(Convert.ToInt32(dataCurve.MaxPressure) * 10,Convert.ToDouble(dataCurve.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10, SPRING_FORCE));
+                                maxPressure = Convert.ToString(calc.CalculateForceData(dataCurve.MaxPressure * 10,Convert.ToDouble(dataCurve.CorrFactor) / CORR_FACTOR_MULTIPLIER, Convert.ToDouble(DP.PistonDiameter) / 10, SPRING_FORCE));
                         }
                         else if (CurrentProcessDataCurve)
                         {
@@ -246,7 +246,7 @@ namespace CompactPumpe
                         // Date holds the year as an offset from 2000, then month and day. Time
                         // holds hour and minute, and seconds are fixed at 0. A month or day out of
                         // range throws ArgumentOutOfRangeException and stops the export partway.
-                        row.Add(String.Format("{0:G}", (new DateTime(2000 + dataCurve.Date[0], (int)dataCurve.Date[1], (int)dataCurve.Date[2], (int)dataCurve.Time[0], (int)dataCurve.Time[1], 0))));
+                        row.Add(String.Format("{0:G}", (new DateTime(2000 + dataCurve.Date[0], dataCurve.Date[1], dataCurve.Date[2], dataCurve.Time[0], dataCurve.Time[1], 0))));
                         writer.WriteRow(row);
                         row.Clear();
                         
@@ -272,49 +272,49 @@ namespace CompactPumpe
                         writer.WriteRow(row);
                         row.Clear();
 
-                        // dir is reused for the warning text, since filepath already holds the
+                        // text is reused for the warning text, since filepath already holds the
                         // full path.
-                        dir = "";
+                        text = "";
                         // Warnings >> 13 picks one category (1, 2 or 4) and the low 13 bits hold
                         // the detail. No category bit, or more than one, leaves the text empty.
                         // Bit 0x1000 lies inside the 0x1FFF mask, so that bit alone makes a
                         // category 1 warning non-empty.
                         switch (dataCurve.Warnings >> 13)
                         {
-                            case 1:
-                                dir = (dataCurve.Warnings & 0x1FFF) != 0 ? SystemErrPressure_warn : "";
+                            case (int)WarningClass.SYSTEM_WARNING:
+                                text = (dataCurve.Warnings & 0x1FFF) != 0 ? SystemErrPressure_warn : "";
                                 break;
-                            case 2:
-                                dir = (dataCurve.Warnings & 0x1FFF) != 0 ? "Service" : "";
+                            case (int)WarningClass.HARDWARE_WARNING:
+                                text = (dataCurve.Warnings & 0x1FFF) != 0 ? "Service" : "";
                                 break;
-                            case 4:
-                                dir = (dataCurve.Warnings & 0x1FFF) != 0 ? "Akku" : "";
+                            case (int)WarningClass.AKKU_WARNING:
+                                text = (dataCurve.Warnings & 0x1FFF) != 0 ? "Akku" : "";
                                 break;
                         }
                         row.Add("Warning(s):");
-                        row.Add(dir);
+                        row.Add(text);
                         writer.WriteRow(row);
                         row.Clear();
 
-                        dir = "";
+                        text = "";
                         // This uses the same layout as the warnings: 1 carries an AkkuErrors code,
                         // 2 a HardwareErrors code and 4 a SystemErrors code. GetErrors takes
                         // system, akku, hardware in that order, which differs from the case order.
                         switch (dataCurve.Errors >> 13)
                         {
-                            case 1:
-                                dir = GetErrors(0, (AkkuErrors)(dataCurve.Errors & 0x1FFF), 0);
+                            case (int)ErrorClass.AKKU_ERROR:
+                                text = GetErrors(0, (AkkuErrors)(dataCurve.Errors & 0x1FFF), 0);
                                 break;
-                            case 2:
-                                dir = GetErrors(0, 0, (HardwareErrors)(dataCurve.Errors & 0x1FFF));
+                            case (int)ErrorClass.HARDWARE_ERROR:
+                                text = GetErrors(0, 0, (HardwareErrors)(dataCurve.Errors & 0x1FFF));
                                 break;
-                            case 4:
-                                dir = GetErrors((SystemErrors)(dataCurve.Errors & 0x1FFF), 0, 0);
+                            case (int)ErrorClass.SYSTEM_ERROR:
+                                text = GetErrors((SystemErrors)(dataCurve.Errors & 0x1FFF), 0, 0);
                                 break;
                         }
 
                         row.Add("Error(s):");
-                        row.Add(dir);
+                        row.Add(text);
                         writer.WriteRow(row);
                         row.Clear();
                         row.Add("Text:");
@@ -670,7 +670,7 @@ namespace CompactPumpe
             // clearing works only for flags below 0x10000. The other flag handlers below use the
             // same pattern.
             if (Tab3_chkSensorlessControl.Checked == true)
-                DP.ConfigFlags |= (ushort)SensorlessControl;
+                DP.ConfigFlags |= SensorlessControl;
             else
                 DP.ConfigFlags &= (ushort)~SensorlessControl;
         }
@@ -679,7 +679,7 @@ namespace CompactPumpe
         private void Tab3_chkForceControl_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkForceControl.Checked == true)
-                DP.ConfigFlags |= (ushort)ForceData;
+                DP.ConfigFlags |= ForceData;
             else
                 DP.ConfigFlags &= (ushort)~ForceData;
         }
@@ -688,7 +688,7 @@ namespace CompactPumpe
         private void Tab3_chkCuttDetection_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkCuttDetection.Checked == true)
-                DP.ConfigFlags |= (ushort)CuttDetection;
+                DP.ConfigFlags |= CuttDetection;
             else
                 DP.ConfigFlags &= (ushort)~CuttDetection;
         }
@@ -697,7 +697,7 @@ namespace CompactPumpe
         private void Tab3_chkExtendedCurveLog_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkExtendedCurveLog.Checked == true)
-                DP.ConfigFlags |= (ushort)ExtendedCurveLog;
+                DP.ConfigFlags |= ExtendedCurveLog;
             else
                 DP.ConfigFlags &= (ushort)~ExtendedCurveLog;
         }
@@ -711,7 +711,7 @@ namespace CompactPumpe
             if (Tab3_chkCurrentProcessData.Checked == true)
             {
                 Tab3_chkOperatingSensorProcessData.Checked = false;
-                DP.ConfigFlags |= (ushort)CurrentProcessData;
+                DP.ConfigFlags |= CurrentProcessData;
             }
             else
             {
@@ -730,7 +730,7 @@ namespace CompactPumpe
         private void Tab3_chkSolenoidControl_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkSolenoidControl.Checked == true)
-                DP.ConfigFlags |= (ushort)SolenoidControl;
+                DP.ConfigFlags |= SolenoidControl;
             else
                 DP.ConfigFlags &= (ushort)~SolenoidControl;
         }
@@ -739,7 +739,7 @@ namespace CompactPumpe
         private void Tab3_chkAutoPress_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkAutoPress.Checked == true)
-                DP.ConfigFlags |= (ushort)AutoPress;
+                DP.ConfigFlags |= AutoPress;
             else
                 DP.ConfigFlags &= (ushort)~AutoPress;
         }
@@ -755,7 +755,7 @@ namespace CompactPumpe
         private void Tab3_chkBuzzerControl_CheckedChanged(object sender, EventArgs e)
         {
             if (Tab3_chkBuzzerControl.Checked == true)
-                DP.ConfigFlags |= (ushort)BuzzerEnable;
+                DP.ConfigFlags |= BuzzerEnable;
             else
                 DP.ConfigFlags &= (ushort)~BuzzerEnable;
         }
@@ -846,7 +846,7 @@ namespace CompactPumpe
 
         private delegate void SetVal(AquaControls.AquaGauge ctrl, AquaControls.AquaGauge ctrl2, float val, float val2);
 
-        private delegate void Update(int perc, bool NewStatus, bool success);
+        private delegate void UpdateStatusCallback(int perc, bool NewStatus, bool success);
 
     }
 }

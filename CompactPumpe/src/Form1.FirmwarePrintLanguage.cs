@@ -116,13 +116,13 @@ namespace CompactPumpe
         }
         private void button1_Click(object sender, EventArgs e)
         {
-            byte[] serial = new byte[3];
+            byte[] date = new byte[3];
             // The year is sent as its offset from 2000 in one byte, so 2000+n becomes n.
             // Convert.ToByte throws for offsets outside 0 to 255.
-            serial[0] = Convert.ToByte(DateTime.Now.Year - 2000);
-            serial[1] = Convert.ToByte(DateTime.Now.Month);
-            serial[2] = Convert.ToByte(DateTime.Now.Day);
-            comm.SendFrame(CommandSet.Date, true, serial);
+            date[0] = Convert.ToByte(DateTime.Now.Year - 2000);
+            date[1] = Convert.ToByte(DateTime.Now.Month);
+            date[2] = Convert.ToByte(DateTime.Now.Day);
+            comm.SendFrame(CommandSet.Date, true, date);
             // This 100 ms pause between the date and time frames keeps pumping UI messages instead
             // of blocking the thread. The same pause is used between the service-start frames
             // below.
@@ -191,7 +191,7 @@ namespace CompactPumpe
                 lblStatus.Text = hintErasingFirmwareUpdate + percent + "%";
             }
         }
-        private void DoUpdate(object update)
+        private void DoUpdate(object firmwareFile)
         {
             // Invoked from the update thread; progress is marshalled onto the UI thread and waits
             // until it has been shown.
@@ -199,14 +199,14 @@ namespace CompactPumpe
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Update(UpdateStatus), value, false, false);
+                    this.Invoke(new UpdateStatusCallback(UpdateStatus), value, false, false);
                 }
                 else
                     UpdateStatus(value, false, false);
             });
             if (this.InvokeRequired)
             {
-                this.Invoke(new Update(UpdateStatus), 0, true, false);
+                this.Invoke(new UpdateStatusCallback(UpdateStatus), 0, true, false);
             }
             else
             {
@@ -215,11 +215,11 @@ namespace CompactPumpe
             }
             // TransmitProgramm returns 0 on success. Any other value is shown as a number after
             // the error text.
-            int result = TransmitProgramm(callback, (string)update);
+            int result = TransmitProgramm(callback, (string)firmwareFile);
             if (result == 0)
             {
                 if (this.InvokeRequired)
-                    this.Invoke(new Update(UpdateStatus), 0, false, true);
+                    this.Invoke(new UpdateStatusCallback(UpdateStatus), 0, false, true);
                 else
                 {
                     progressBar.Value = 0;
@@ -278,23 +278,23 @@ namespace CompactPumpe
                 }
             }
 
-            ToolStripButton printButton = new ToolStripButton();
+            ToolStripButton oldPrintButton = new ToolStripButton();
             foreach (ToolStripItem tsi in ts.Items) //detection of the print button in the toolstrip
             {
                 if (tsi.Name.Equals("printToolStripButton"))
                 {
-                    printButton = tsi as ToolStripButton;
+                    oldPrintButton = tsi as ToolStripButton;
                 }
 
             }
             // The preview's own print button is replaced by one with the same image. Its click
             // goes through Print_Click, so the printer dialog is always shown first.
-            ts.Items.Remove(printButton);
-            ToolStripButton pb = new ToolStripButton(); //inserting the new Button with the image of the removed one
-            pb.ImageIndex = printButton.ImageIndex;
-            pb.Visible = true;
-            ts.Items.Insert(0, pb);
-            pb.Click += new EventHandler(Print_Click);
+            ts.Items.Remove(oldPrintButton);
+            ToolStripButton printButton = new ToolStripButton(); //inserting the new Button with the image of the removed one
+            printButton.ImageIndex = oldPrintButton.ImageIndex;
+            printButton.Visible = true;
+            ts.Items.Insert(0, printButton);
+            printButton.Click += new EventHandler(Print_Click);
             
 
             pdia.ShowDialog();
@@ -390,17 +390,17 @@ namespace CompactPumpe
             // Error text wraps inside the left column width less a 20 px gap. With the numbers
             // above, that is 435 - 100 - 20 = 315 px.
             float messagesize = g.MeasureString(txtCurveError.Text, f, x - e.MarginBounds.X - 20).Height;
-            g.DrawString(txtCurveError.Text, f, Brushes.Black, new RectangleF(new Point((int)x, (int)y), new SizeF(x - e.MarginBounds.X - 20, messagesize)));
+            g.DrawString(txtCurveError.Text, f, Brushes.Black, new RectangleF(new Point(x, y), new SizeF(x - e.MarginBounds.X - 20, messagesize)));
             g.DrawString(lblError2.Text + " ", f, Brushes.Black, new Point(e.MarginBounds.X, y));
             // Empty text measures 0 high, so the cursor still advances by one text line plus
             // spacing.
             y += ((int)messagesize == 0) ? lineoffset + 20 : (int)messagesize + 20;
             messagesize = g.MeasureString(txtCurveWarning.Text, f, x - e.MarginBounds.X - 20).Height;
-            g.DrawString(txtCurveWarning.Text, f, Brushes.Black, new RectangleF(new Point((int)x, (int)y), new SizeF(x - e.MarginBounds.X - 20, messagesize)));
+            g.DrawString(txtCurveWarning.Text, f, Brushes.Black, new RectangleF(new Point(x, y), new SizeF(x - e.MarginBounds.X - 20, messagesize)));
             g.DrawString(lblWarning2.Text + " ", f, Brushes.Black, new Point(e.MarginBounds.X, y));
             e.HasMorePages = false;
             y += ((int)messagesize == 0) ? lineoffset + 20 : (int)messagesize + 20;
-            g.DrawString(txtComment.Text, f, Brushes.Black, new RectangleF(new Point((int)x, (int)y), new SizeF(x - e.MarginBounds.X - 20, 8 * lineoffset)));
+            g.DrawString(txtComment.Text, f, Brushes.Black, new RectangleF(new Point(x, y), new SizeF(x - e.MarginBounds.X - 20, 8 * lineoffset)));
             g.DrawString(lblComment.Text, f, Brushes.Black, new Point(e.MarginBounds.X, y));
             e.HasMorePages = false;
             font.Dispose();
@@ -477,10 +477,10 @@ namespace CompactPumpe
                 DataPolling = false;
             reload = true;
 
-            selected = DateTime.Parse(e.Days[0].ToString());
+            selected = DateTime.Parse(e.Days[0]);
             if (e.Days[0] != selected.Date.ToShortDateString() || lstPressungen.Items.Count == 0)
             {
-                selected = DateTime.Parse(e.Days[0].ToString());
+                selected = DateTime.Parse(e.Days[0]);
                 reload = true;
             }
             if (reload)
@@ -525,12 +525,12 @@ namespace CompactPumpe
                 int selectedcycle = Convert.ToInt32(lstPressungen.SelectedItem);
                 byte[] buffer=new byte[6];
                 byte[] number = BitConverter.GetBytes(selectedcycle);
-                byte[] offset = BitConverter.GetBytes(0);
+                byte[] packet = BitConverter.GetBytes(0);
                 Array.Copy(number,0,buffer,0,4);
-                // The frame is six bytes: the cycle number as four bytes, then a two-byte offset
-                // of 0. BitConverter follows machine byte order, which is little-endian on Windows
-                // PCs, so cycle 300 goes out as 2C 01 00 00 00 00.
-                Array.Copy(offset,0,buffer,4,2);
+                // The frame is six bytes: the cycle number as four bytes, then a two-byte packet
+                // number of 0. BitConverter follows machine byte order, which is little-endian on
+                // Windows PCs, so cycle 300 goes out as 2C 01 00 00 00 00.
+                Array.Copy(packet,0,buffer,4,2);
                 comm.SendFrame(CommandSet.OperatingCurve, false, buffer);
             }
             catch (Exception)
