@@ -106,19 +106,18 @@ namespace CompactPumpe
                 this.repCurveIds = this.printDialog.selectedCurves;
 
                 // Request the curves from the selection list
-                foreach (int i in this.printDialog.selectedCurves)
+                foreach (int id in this.printDialog.selectedCurves)
                 {
-                    int id = Convert.ToInt32(i);
-                    // The request payload is a 4-byte curve index followed by a 2-byte method of
-                    // 0, in BitConverter's machine byte order. For example, id 5 gives 05 00 00 00
-                    // 00 00 on little-endian Windows.
+                    // The request payload is a 4-byte curve index followed by a 2-byte packet
+                    // number of 0, in BitConverter's machine byte order. For example, id 5 gives
+                    // 05 00 00 00 00 00 on little-endian Windows.
                     byte[] data = new byte[6];
 
                     byte[] index = BitConverter.GetBytes(id);
-                    byte[] method = BitConverter.GetBytes((ushort)0);
+                    byte[] packet = BitConverter.GetBytes((ushort)0);
 
                     Array.Copy(index, 0, data, 0, 4);
-                    Array.Copy(method, 0, data, 4, 2);
+                    Array.Copy(packet, 0, data, 4, 2);
 
                     this.WriteQueue.Add(new WriteValue(CommandSet.OperatingCurve, data, false));
                 }
@@ -222,13 +221,13 @@ namespace CompactPumpe
 
             // Height kept free for one curve block. A new block starts only if this much still
             // fits above the bottom margin less 20.
-            var pos = 170; // measurements for placing the curve
+            var curveBlockHeight = 170; // measurements for placing the curve
             // The five column starts sit at fifths of the margin width, offset by 10 except the
             // first. For example, X 100 and width 650 give 100, 240, 370, 500, 630.
             var imgPosX = new[] { e.MarginBounds.X, e.MarginBounds.X + (e.MarginBounds.Width / 5) + 10, e.MarginBounds.X + ((e.MarginBounds.Width / 5) * 2) + 10, e.MarginBounds.X + ((e.MarginBounds.Width / 5) * 3) + 10, e.MarginBounds.X + ((e.MarginBounds.Width / 5) * 4) + 10 };
 
             // printArea is MarginBounds.X...(MarginBounds.X+MarginBounds.Width); MarginBounds.Y...(MarginBounds.Y+MarginBounds.Height)
-            while (this.currentRepCurve < this.repCurves.Count() && newPos + (pos) < e.MarginBounds.Y + e.MarginBounds.Height - 20)
+            while (this.currentRepCurve < this.repCurves.Count() && newPos + (curveBlockHeight) < e.MarginBounds.Y + e.MarginBounds.Height - 20)
             {
                 var thisCurve = this.repCurves[this.currentRepCurve];
 
@@ -242,7 +241,7 @@ namespace CompactPumpe
                 g.DrawString(new DateTime(thisCurve.Date[0] + 2000, thisCurve.Date[1], thisCurve.Date[2], thisCurve.Time[0], thisCurve.Time[1], 0).ToString("g"), regularSmallBold, Brushes.Black, new PointF(imgPosX[1], newPos));
 
                 // curve image
-                var img = GetCurveImage(thisCurve, Convert.ToInt32(e.MarginBounds.X + e.MarginBounds.Width - imgPosX[4] + ((imgPosX[4] - imgPosX[3]) / 2)), 90, Convert.ToInt32(g.DpiX));
+                var img = GetCurveImage(thisCurve, e.MarginBounds.X + e.MarginBounds.Width - imgPosX[4] + ((imgPosX[4] - imgPosX[3]) / 2), 90, Convert.ToInt32(g.DpiX));
                 // The image spans from half a column gap left of column 4 to the right margin.
                 // With the numbers above, the width is 750 - 630 + 65 = 185 and x is 630 - 65 - 5
                 // = 560, at a fixed height of 90.
@@ -255,8 +254,7 @@ namespace CompactPumpe
                 var statusSize = g.MeasureString(this.lbltotalRunningTime.Text, regularSmall, imgPosX[1] - imgPosX[0]);
                 g.DrawString(this.lbltotalRunningTime.Text, regularSmall, Brushes.Black, new RectangleF(new PointF(imgPosX[0], newPos), statusSize));
                 // OperatingHours is taken as seconds.
-                TimeSpan timeSpan = TimeSpan.FromSeconds(thisCurve.OperatingHours);
-                g.DrawString(PrintTime(timeSpan), regularSmall, Brushes.Black, new PointF(imgPosX[1], newPos));
+                g.DrawString(PrintTime(TimeSpan.FromSeconds(thisCurve.OperatingHours)), regularSmall, Brushes.Black, new PointF(imgPosX[1], newPos));
 
                 // desired End Pressure
                 if (!CurrentProcessDataCurve)
@@ -267,7 +265,7 @@ namespace CompactPumpe
                     g.DrawString(this.lblPerssure.Text, regularSmall, Brushes.Black, new RectangleF(new PointF(imgPosX[2] - 40, newPos), desiredPressureSize));
                     g.DrawString(thisCurve.DesiredPressure.ToString(), regularSmall, Brushes.Black, new PointF(imgPosX[3] + 10, newPos));
                     // The row advances by the taller of the left and right wrapped labels, plus 5.
-                    newPos += (double)statusSize.Height > desiredPressureSize.Height ? (int)statusSize.Height + 5 : (int)desiredPressureSize.Height + 5;
+                    newPos += statusSize.Height > desiredPressureSize.Height ? (int)statusSize.Height + 5 : (int)desiredPressureSize.Height + 5;
                 }
                 else
                 {
@@ -277,7 +275,7 @@ namespace CompactPumpe
                     // so the target always prints as 100. For example, MaxPressure 45 against a
                     // reference of 50 prints 90.
                     g.DrawString(Convert.ToString(100), regularSmall, Brushes.Black, new PointF(imgPosX[3] + 10, newPos));
-                    newPos += (double)statusSize.Height > desiredPressureSize.Height ? (int)statusSize.Height + 5 : (int)desiredPressureSize.Height + 5;
+                    newPos += statusSize.Height > desiredPressureSize.Height ? (int)statusSize.Height + 5 : (int)desiredPressureSize.Height + 5;
                 }
 
                 // Battery voltage
@@ -291,7 +289,7 @@ namespace CompactPumpe
                     var maxPressureSize = g.MeasureString(this.lblMaxPerssure.Text, regularSmall, imgPosX[3] - imgPosX[2] + 40);
                     g.DrawString(this.lblMaxPerssure.Text, regularSmall, Brushes.Black, new RectangleF(new PointF(imgPosX[2] - 40, newPos), maxPressureSize));
                     g.DrawString(thisCurve.MaxPressure.ToString(), regularSmall, Brushes.Black, new PointF(imgPosX[3] + 10, newPos));
-                    newPos += (double)statusSize.Height > maxPressureSize.Height ? (int)statusSize.Height + 5 : (int)maxPressureSize.Height + 5;
+                    newPos += statusSize.Height > maxPressureSize.Height ? (int)statusSize.Height + 5 : (int)maxPressureSize.Height + 5;
                 }
                 else
                 {
@@ -304,7 +302,7 @@ namespace CompactPumpe
                         g.DrawString(Convert.ToString(thisCurve.MaxPressure * 100 / DP.DesiredCurrentRef), regularSmall, Brushes.Black, new PointF(imgPosX[3] + 10, newPos));
                     }
 
-                    newPos += (double)statusSize.Height > maxPressureSize.Height ? (int)statusSize.Height + 5 : (int)maxPressureSize.Height + 5;
+                    newPos += statusSize.Height > maxPressureSize.Height ? (int)statusSize.Height + 5 : (int)maxPressureSize.Height + 5;
                 }
 
                 string error = string.Empty;
@@ -313,13 +311,13 @@ namespace CompactPumpe
                 // text empty, and so does a zero detail.
                 switch (thisCurve.Warnings >> 13)// error & 0xE000
                 {
-                    case 1: // warning
+                    case (int)WarningClass.SYSTEM_WARNING: // warning
                         error = (thisCurve.Warnings & 0x1FFF) != 0 ? this.SystemErrPressure_warn : string.Empty;
                         break;
-                    case 2:// service
+                    case (int)WarningClass.HARDWARE_WARNING:// service
                         error = (thisCurve.Warnings & 0x1FFF) != 0 ? "Service" : string.Empty;
                         break;
-                    case 4:// akku
+                    case (int)WarningClass.AKKU_WARNING:// akku
                         error = (thisCurve.Warnings & 0x1FFF) != 0 ? "Akku" : string.Empty;
                         break;
                 }
@@ -333,14 +331,14 @@ namespace CompactPumpe
                 // flags.
                 switch (thisCurve.Errors >> 13)// error & 0xE000
                 {
-                    case 1:
-                        error = this.GetErrors((SystemErrors)0, (AkkuErrors)(thisCurve.Errors & 0x1FFF), (HardwareErrors)0);
+                    case (int)ErrorClass.AKKU_ERROR:
+                        error = this.GetErrors(0, (AkkuErrors)(thisCurve.Errors & 0x1FFF), 0);
                         break;
-                    case 2:
-                        error = this.GetErrors((SystemErrors)0, (AkkuErrors)0, (HardwareErrors)(thisCurve.Errors & 0x1FFF));
+                    case (int)ErrorClass.HARDWARE_ERROR:
+                        error = this.GetErrors(0, 0, (HardwareErrors)(thisCurve.Errors & 0x1FFF));
                         break;
-                    case 4:
-                        error = this.GetErrors((SystemErrors)(thisCurve.Errors & 0x1FFF), (AkkuErrors)0, (HardwareErrors)0);
+                    case (int)ErrorClass.SYSTEM_ERROR:
+                        error = this.GetErrors((SystemErrors)(thisCurve.Errors & 0x1FFF), 0, 0);
                         break;
                 }
 
@@ -350,12 +348,12 @@ namespace CompactPumpe
                 // Advanced before the check below, so the check asks whether another curve
                 // follows.
                 this.currentRepCurve++;
-                newPos += ((double)warningSize.Height > errorSize.Height ? (int)warningSize.Height : (int)errorSize.Height) + 5;
+                newPos += (warningSize.Height > errorSize.Height ? (int)warningSize.Height : (int)errorSize.Height) + 5;
 
                 if (this.currentRepCurve < this.repCurves.Count)
                 {
                     // A separator line is drawn only if another block would still fit after it.
-                    if (newPos + (pos) + 10 < e.MarginBounds.Y + e.MarginBounds.Height - 20)
+                    if (newPos + (curveBlockHeight) + 10 < e.MarginBounds.Y + e.MarginBounds.Height - 20)
                     {
                         g.DrawLine(Pens.Black, new PointF(e.MarginBounds.X, newPos), new PointF(e.MarginBounds.X + e.MarginBounds.Width, newPos));
                         newPos += 10;
@@ -389,9 +387,9 @@ namespace CompactPumpe
         /// <summary>
         /// Passes the frame to comm unchanged.
         /// </summary>
-        internal void SendFrame(CommandSet commandSet, bool p, byte[] p_2)
+        internal void SendFrame(CommandSet command, bool write, byte[] payload)
         {
-            this.comm.SendFrame(commandSet, p, p_2);
+            this.comm.SendFrame(command, write, payload);
         }
 
         /// <summary>
@@ -652,12 +650,12 @@ namespace CompactPumpe
             // Both options reset the same OperatingCounter.
             if (this.chkDelPressingCycles.Checked || this.chkDelServiceCounter.Checked)
             {
-                this.WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, Convert.ToInt32(0), true));
+                this.WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, 0, true));
             }
 
             if (this.chkDelOpHours.Checked)
             {
-                this.WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, Convert.ToInt32(0), true));
+                this.WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, 0, true));
             }
 
             if (this.chkDelGuarantee.Checked)
@@ -747,8 +745,7 @@ namespace CompactPumpe
             // bytes.
             DateTime date = this.datGuarantee.Value;
             this.comm.SendFrame(CommandSet.ServiceStartDay, true, (byte)date.Day);
-            DateTime currentTime = DateTime.Now;
-            var waitFor = currentTime.AddMilliseconds(100);
+            var waitFor = DateTime.Now.AddMilliseconds(100);
 
             while (DateTime.Now < waitFor)
             {
@@ -756,8 +753,7 @@ namespace CompactPumpe
             }
 
             this.comm.SendFrame(CommandSet.ServiceStartMonth, true, (byte)date.Month);
-            currentTime = DateTime.Now;
-            waitFor = currentTime.AddMilliseconds(100);
+            waitFor = DateTime.Now.AddMilliseconds(100);
 
             while (DateTime.Now < waitFor)
             {
