@@ -70,7 +70,7 @@ namespace CompactPumpe
             DataCurve curve;
             int i;
             ToolStrip prt_strip;
-            ToolStripButton strip, button;
+            ToolStripButton oldPrintButton, printButton;
 
             dia = new PrintDialog();
             PrintDocument pdoc = new PrintDocument();
@@ -82,7 +82,7 @@ namespace CompactPumpe
             curve.OperatingCounter = 333;
             curve.OperatingHours = 3;
             curve.BatteryVoltage = 19;
-            curve.BoardTemperature = (char)31;
+            curve.BoardTemperature = 31;
             curve.DesiredPressure = 519;
             curve.Errors = 0;
             curve.StartCount = 460;
@@ -125,20 +125,20 @@ namespace CompactPumpe
                     break;
                 }
             }
-            strip = new ToolStripButton();
+            oldPrintButton = new ToolStripButton();
 
             foreach (object obj in prt_strip.Items)
             {
                 if (((ToolStripItem)obj).Name.Equals("printToolStripButton"))
-                    strip = obj as ToolStripButton;
+                    oldPrintButton = obj as ToolStripButton;
             }
-            prt_strip.Items.Remove(strip);
+            prt_strip.Items.Remove(oldPrintButton);
 
-            button = new ToolStripButton();
-            button.ImageIndex = strip.ImageIndex;
-            button.Visible = true;
-            prt_strip.Items.Insert(0, button);
-            button.Click += new EventHandler(Print_Click);
+            printButton = new ToolStripButton();
+            printButton.ImageIndex = oldPrintButton.ImageIndex;
+            printButton.Visible = true;
+            prt_strip.Items.Insert(0, printButton);
+            printButton.Click += new EventHandler(Print_Click);
 
             pdia.ShowDialog(this);
             repCurves.Clear();
@@ -151,8 +151,7 @@ namespace CompactPumpe
 
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
-            int width = this.ClientSize.Width - progressBar.Width - 40;
-            lblStatus.Width = width;
+            lblStatus.Width = this.ClientSize.Width - progressBar.Width - 40;
         }
 
         private void txtComment_TextChanged(object sender, EventArgs e)
@@ -208,13 +207,13 @@ namespace CompactPumpe
                           DP.ServoOverrunTime = 2000;
                        }   
                        
-                       WriteQueue.Add(new WriteValue(CommandSet.ServoOverrunTime, Convert.ToUInt16(DP.ServoOverrunTime), true));
+                       WriteQueue.Add(new WriteValue(CommandSet.ServoOverrunTime, DP.ServoOverrunTime, true));
                     }
                 }
                 else
                 {
                    DP.ForceDeviation = Convert.ToUInt16(DP.ServoOverrunTime / 10);
-                   WriteQueue.Add(new WriteValue(CommandSet.ForceDeviation, Convert.ToUInt16(DP.ForceDeviation), true));
+                   WriteQueue.Add(new WriteValue(CommandSet.ForceDeviation, DP.ForceDeviation, true));
                    DP.ServoOverrunTime = 0;
                    WriteQueue.Add(new WriteValue(CommandSet.ServoOverrunTime, Convert.ToUInt16(0), true));
                 }                                      
@@ -420,7 +419,7 @@ namespace CompactPumpe
 
         private void btnReadValFile_Click(object sender, EventArgs e)
         {
-            String dp;
+            String fileDeviceType;
 
             if (xmlOpenDialog.ShowDialog() == DialogResult.OK)
             {
@@ -431,13 +430,13 @@ namespace CompactPumpe
 
                 foreach (XmlNode node in xmlDoc.DocumentElement.ChildNodes)
                 {
-                    if (((XmlNode)node).Attributes["name"].InnerText == "txtDevName")
+                    if (node.Attributes["name"].InnerText == "txtDevName")
                     {
-                        dp = ((XmlNode)node).Attributes["value"].InnerText;
+                        fileDeviceType = node.Attributes["value"].InnerText;
 
                         if (DP.DeviceType == "CP10        " || DP.DeviceType == "CP20        " || DP.DeviceType == "CC20        ")
                         {
-                            if ((dp != DP.DeviceType) && (MessageBox.Show(((XmlNode)node).Attributes["name"].InnerText + "?\n\n" + txtDevName.Text, txtDevName.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK))
+                            if ((fileDeviceType != DP.DeviceType) && (MessageBox.Show(node.Attributes["name"].InnerText + "?\n\n" + txtDevName.Text, txtDevName.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK))
                             {
                                 return;
                             }
@@ -450,63 +449,63 @@ namespace CompactPumpe
                 {
                     foreach (Control con in this.pnlSingleParam.Controls)
                     {
-                        if (((XmlNode)node).Attributes["name"].InnerText == "txtDevName")
+                        if (node.Attributes["name"].InnerText == "txtDevName")
                         {
-                            txtDevName.Text = ((XmlNode)node).Attributes["value"].InnerText;
+                            txtDevName.Text = node.Attributes["value"].InnerText;
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "PRM_txtDeviceExtName1")
+                        else if (node.Attributes["name"].InnerText == "PRM_txtDeviceExtName1")
                         {
-                            PRM_txtDeviceExtName1.Text = ((XmlNode)node).Attributes["value"].InnerText;
+                            PRM_txtDeviceExtName1.Text = node.Attributes["value"].InnerText;
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "PRM_txtDeviceExtNumber1")
+                        else if (node.Attributes["name"].InnerText == "PRM_txtDeviceExtNumber1")
                         {
-                            PRM_txtDeviceExtNumber1.Text = ((XmlNode)node).Attributes["value"].InnerText;
+                            PRM_txtDeviceExtNumber1.Text = node.Attributes["value"].InnerText;
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "DevCharacteristics")
+                        else if (node.Attributes["name"].InnerText == "DevCharacteristics")
                         {
-                            DP.ConfigFlags = Convert.ToUInt16(((XmlNode)node).Attributes["value"].InnerText);
+                            DP.ConfigFlags = Convert.ToUInt16(node.Attributes["value"].InnerText);
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "txtOperatingCounter")
+                        else if (node.Attributes["name"].InnerText == "txtOperatingCounter")
                         {
-                            Convert.ToUInt32(((XmlNode)node).Attributes["value"].InnerText);
+                            Convert.ToUInt32(node.Attributes["value"].InnerText);
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "txtOperatingTime")
+                        else if (node.Attributes["name"].InnerText == "txtOperatingTime")
                         {
-                            Convert.ToUInt32(((XmlNode)node).Attributes["value"].InnerText);
+                            Convert.ToUInt32(node.Attributes["value"].InnerText);
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "txtService")
+                        else if (node.Attributes["name"].InnerText == "txtService")
                         {
-                            Convert.ToUInt32(((XmlNode)node).Attributes["value"].InnerText);
+                            Convert.ToUInt32(node.Attributes["value"].InnerText);
                         }
-                        else if (((XmlNode)node).Attributes["name"].InnerText == "Service")
+                        else if (node.Attributes["name"].InnerText == "Service")
                         {
-                            if (((XmlNode)node).Attributes["enabled"].InnerText == "1")
+                            if (node.Attributes["enabled"].InnerText == "1")
                             {
-                                dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(((XmlNode)node).Attributes["value"].InnerText));
+                                dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(node.Attributes["value"].InnerText));
                                 checkBox1.Checked = dtServiceDate.Enabled = true;
                             }
                             else
                             {
-                                dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(((XmlNode)node).Attributes["value"].InnerText));
+                                dtServiceDate.Value = DateTime.FromFileTimeUtc(Convert.ToInt64(node.Attributes["value"].InnerText));
                                 checkBox1.Checked = dtServiceDate.Enabled = false;
                             }
 
                         }
-                        else if (con.Name == ((XmlNode)node).Attributes["name"].InnerText)
+                        else if (con.Name == node.Attributes["name"].InnerText)
                         {
-                            String dummy = ((XmlNode)node).Attributes["value"].InnerText.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
+                            String value = node.Attributes["value"].InnerText.Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
                             
                             
-                            if (Convert.ToDecimal(dummy) > ((NumericUpDown)con).Maximum)
+                            if (Convert.ToDecimal(value) > ((NumericUpDown)con).Maximum)
                             {
-                                if ((Convert.ToDecimal(dummy) / 10) < ((NumericUpDown)con).Maximum)
+                                if ((Convert.ToDecimal(value) / 10) < ((NumericUpDown)con).Maximum)
                                 {
-                                    ((NumericUpDown)con).Value = Convert.ToDecimal(dummy) / 10;
+                                    ((NumericUpDown)con).Value = Convert.ToDecimal(value) / 10;
                                 }
                             }
                             else
                             {
-                                ((NumericUpDown)con).Value = Convert.ToDecimal(dummy);
+                                ((NumericUpDown)con).Value = Convert.ToDecimal(value);
                             }
                             break;
                         }
@@ -732,7 +731,7 @@ namespace CompactPumpe
                 lblChipTemperatureFar.Visible = true;
                 
                 if (deviceOnline)
-                    gaugeTemp.Value = CalcDegFar((int)Convert.ToSingle(TP.BoardTemperature));
+                    gaugeTemp.Value = CalcDegFar(TP.BoardTemperature);
 
                 if (DEG_MODE == true)
                 {
@@ -762,15 +761,14 @@ namespace CompactPumpe
 
         private void btnSetDateTime_Click(object sender, EventArgs e)
         {
-            Byte[] tmp = new byte[3];
-            tmp[0] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Year - 2000);
-            tmp[1] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Month);
-            tmp[2] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Day);
-            comm.SendFrame(CommandSet.Date, true, tmp);
+            Byte[] date = new byte[3];
+            date[0] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Year - 2000);
+            date[1] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Month);
+            date[2] = Convert.ToByte(Tab2_dateTimePicker.Value.Date.Day);
+            comm.SendFrame(CommandSet.Date, true, date);
             DateTime endtime;
 
-            DateTime starttime = DateTime.Now;
-            endtime = starttime.AddMilliseconds(100);
+            endtime = DateTime.Now.AddMilliseconds(100);
             while (DateTime.Now < endtime)
                 Application.DoEvents();
 
@@ -799,19 +797,19 @@ namespace CompactPumpe
         private void btnSetSerialNumber_Click(object sender, EventArgs e)
         {
             int snumber = 0;
-            char[] dummy = new char[6];
-            ASCIIEncoding tmp = new ASCIIEncoding();
+            char[] commandString = new char[6];
+            ASCIIEncoding encoding = new ASCIIEncoding();
 
             if (DP.DeviceType.Contains("JB"))
             {
-                Service_txtSerialNumber.Text.PadRight(20).CopyTo(0, dummy, 0, 6);
-                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName11, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.PadRight(20).CopyTo(6, dummy, 0, 6);
-                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName12, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.PadRight(20).CopyTo(12, dummy, 0, 6);
-                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName13, tmp.GetBytes(dummy), true));
-                Service_txtSerialNumber.Text.PadRight(20).CopyTo(18, dummy, 0, 2);
-                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName14, tmp.GetBytes(dummy), true));
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(0, commandString, 0, 6);
+                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName11, encoding.GetBytes(commandString), true));
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(6, commandString, 0, 6);
+                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName12, encoding.GetBytes(commandString), true));
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(12, commandString, 0, 6);
+                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName13, encoding.GetBytes(commandString), true));
+                Service_txtSerialNumber.Text.PadRight(20).CopyTo(18, commandString, 0, 2);
+                WriteQueue.Add(new WriteValue(CommandSet.DeviceExtName14, encoding.GetBytes(commandString), true));
                 initialQueueCount = WriteQueue.Count;
                 StartWriteQueue();
             }
