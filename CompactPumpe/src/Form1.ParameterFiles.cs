@@ -20,7 +20,7 @@ namespace CompactPumpe
             Service_btnReadStoreParameter.Enabled = false;
             btnTransferParam.Enabled = false;
 
-            string ver2;
+            string fileDeviceType;
             bool setSerialNum = false;
             uint op = 0, ophr = 0, srv = 0;
 
@@ -35,13 +35,13 @@ namespace CompactPumpe
                     // other node throws here.
                     if (node.Attributes["name"].InnerText == "txtDevName")
                     {
-                        ver2 = node.Attributes["value"].InnerText; // get device type
+                        fileDeviceType = node.Attributes["value"].InnerText; // get device type
 
                         // Device type strings are padded with spaces to 12 characters and compared
                         // exactly, so a file value must carry the same padding.
                         if (DP.DeviceType == "CP10        " || DP.DeviceType == "CP20        " || DP.DeviceType == "CC20        ")
                         {
-                            if (ver2 != DP.DeviceType)
+                            if (fileDeviceType != DP.DeviceType)
                             {
                                 // Only OK is offered, so a type mismatch always ends the restore.
                                 DialogResult answer = MessageBox.Show(node.Attributes["name"].InnerText + "?\n\n" + txtDevName.Text, txtDevName.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -170,8 +170,8 @@ namespace CompactPumpe
                                 // throws.
                                 if (Convert.ToDecimal(data) > ((NumericUpDown)ctrl).Maximum)
                                 {
-                                    if (Convert.ToDecimal(data) / (decimal)10 < ((NumericUpDown)ctrl).Maximum)
-                                        ((NumericUpDown)ctrl).Value = Convert.ToDecimal(data) / (decimal)10;
+                                    if (Convert.ToDecimal(data) / 10 < ((NumericUpDown)ctrl).Maximum)
+                                        ((NumericUpDown)ctrl).Value = Convert.ToDecimal(data) / 10;
                                 }
                                 else
                                     ((NumericUpDown)ctrl).Value = Convert.ToDecimal(data);
@@ -209,9 +209,9 @@ namespace CompactPumpe
             // else branch writes the device's own counters back.
             if (setSerialNum)
             {// its a new device from factory. set system time. device operating hours and guaranty to zero.
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, (UInt32)op, true));
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, (UInt32)ophr, true));
-                WriteQueue.Add(new WriteValue(CommandSet.ServiceLimit, (UInt32)srv, true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, op, true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, ophr, true));
+                WriteQueue.Add(new WriteValue(CommandSet.ServiceLimit, srv, true));
                 // The value is scaled by 1000 into 16 bits; 12.5 becomes 12500. Anything above
                 // 65.535 overflows and Convert throws.
                 WriteQueue.Add(new WriteValue(CommandSet.MaxOperatingTime, Convert.ToUInt16(numMaxOperatingTime.Value * 1000), true));
@@ -224,9 +224,9 @@ namespace CompactPumpe
                 // On this path a restore never lowers a counter; the larger of the file and device
                 // values is written. A file count of 500 against a device count of 800 writes 800.
                 // Both text boxes must hold unsigned integers or Convert throws.
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, (UInt32)(op > Convert.ToUInt32(txtOperatingCounter.Text) ? op : Convert.ToUInt32(txtOperatingCounter.Text)), true));
-                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, (UInt32)(ophr > DP.OperatingHours ? ophr : DP.OperatingHours), true));
-                WriteQueue.Add(new WriteValue(CommandSet.ServiceLimit, (UInt32)(srv > Convert.ToUInt32(txtService.Text) ? srv : Convert.ToUInt32(txtService.Text)), true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, (op > Convert.ToUInt32(txtOperatingCounter.Text) ? op : Convert.ToUInt32(txtOperatingCounter.Text)), true));
+                WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, (ophr > DP.OperatingHours ? ophr : DP.OperatingHours), true));
+                WriteQueue.Add(new WriteValue(CommandSet.ServiceLimit, (srv > Convert.ToUInt32(txtService.Text) ? srv : Convert.ToUInt32(txtService.Text)), true));
                 WriteQueue.Add(new WriteValue(CommandSet.MaxOperatingTime, Convert.ToUInt16(numMaxOperatingTime.Value * 1000), true));
                 WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Day : 0), true));
                 WriteQueue.Add(new WriteValue(CommandSet.ServiceStartMonth, Convert.ToByte(checkBox1.Checked ? dtServiceDate.Value.Month : 0), true));
@@ -236,22 +236,22 @@ namespace CompactPumpe
             {
                 if (chkDateTime.Checked)
                 {
-                    byte[] str = new byte[3];
+                    byte[] date = new byte[3];
 
                     // The device takes a two-digit year, counted as the year minus 2000.
-                    str[0] = Convert.ToByte(DateTime.Now.Year - 2000);
-                    str[1] = Convert.ToByte(DateTime.Now.Month);
-                    str[2] = Convert.ToByte(DateTime.Now.Day);
-                    WriteQueue.Add(new WriteValue(CommandSet.Date, str, true));
+                    date[0] = Convert.ToByte(DateTime.Now.Year - 2000);
+                    date[1] = Convert.ToByte(DateTime.Now.Month);
+                    date[2] = Convert.ToByte(DateTime.Now.Day);
+                    WriteQueue.Add(new WriteValue(CommandSet.Date, date, true));
                     // Time is sent as seconds since midnight, from 0 to 86399.
                     WriteQueue.Add(new WriteValue(CommandSet.Time, Convert.ToInt32(DateTime.Now.TimeOfDay.TotalSeconds), true));
                 }
                 // Both boxes clear the same OperatingCounter. These zero writes are added after
                 // the restored values for the same commands, so they come later in WriteQueue.
                 if (chkDelPressingCycles.Checked || chkDelServiceCounter.Checked)
-                    WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, Convert.ToInt32(0), true));
+                    WriteQueue.Add(new WriteValue(CommandSet.OperatingCounter, 0, true));
                 if (chkDelOpHours.Checked)
-                    WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, Convert.ToInt32(0), true));
+                    WriteQueue.Add(new WriteValue(CommandSet.OperatingHours, 0, true));
                 if (chkDelGuarantee.Checked)
                 {
                     WriteQueue.Add(new WriteValue(CommandSet.ServiceStartDay, (byte)0, true));
@@ -354,7 +354,7 @@ namespace CompactPumpe
                         writer.WriteAttributeString("name", ctrl.Name);
                         // Fractional values keep one decimal in the current culture, so 2.34 is
                         // saved as 2.3.
-                        if (((NumericUpDown)ctrl).Increment < (decimal)1) // Zahlenwerte und Nachkommastellen
+                        if (((NumericUpDown)ctrl).Increment < 1) // Zahlenwerte und Nachkommastellen
                             writer.WriteAttributeString("value", string.Format("{0:0.0}", ((NumericUpDown)ctrl).Value));
                         else
                             writer.WriteAttributeString("value", ((NumericUpDown)ctrl).Value.ToString());
@@ -392,7 +392,6 @@ namespace CompactPumpe
         /// </summary>
         private void WriteClampingParameterData()
         {
-            ushort tmpInt = 0;
             char[] commandString = new char[6];
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
 
@@ -424,9 +423,8 @@ namespace CompactPumpe
             // The factor is scaled to an integer by CORR_FACTOR_MULTIPLIER; Convert.ToInt32 rounds
             // to the nearest even integer.
             WriteQueue.Add(new WriteValue(CommandSet.CorrelationFactor1, Convert.ToInt32(DP.CorrelationFactor1 * CORR_FACTOR_MULTIPLIER), true));
-            tmpInt = 0;
             // Desired pressure is always written as 0 here.
-            WriteQueue.Add(new WriteValue(CommandSet.DesiredPressure, tmpInt, true));
+            WriteQueue.Add(new WriteValue(CommandSet.DesiredPressure, (ushort)0, true));
             WriteQueue.Add(new WriteValue(CommandSet.HoldTime, Convert.ToUInt16(Tab3_numHoldTime.Value), true));
             WriteQueue.Add(new WriteValue(CommandSet.DeviceOverrunTime, Convert.ToUInt16(Tab3_numDeviceOverrunTime.Value), true));
 
@@ -476,17 +474,16 @@ namespace CompactPumpe
         /// <returns>Number of seconds.</returns>
         int GetTime(string t)
         {
-            string txt = t;// ruf es einzeln auf, da sonst  ein fehler im index ist. e.g: 01:01
-            string[] tmp;
+            string[] parts;
             int seconds;
-            tmp = txt.Split(':');
+            parts = t.Split(':');// ruf es einzeln auf, da sonst  ein fehler im index ist. e.g: 01:01
             // Each part is parsed separately, so a missing or bad part counts as 0. "10:20:05"
             // gives 37205, and "01:01" gives 3660.
             seconds = 0;
             // HH (3600 * a[0])
             try
             {
-                seconds += 3600 * Convert.ToInt32(tmp[0]);
+                seconds += 3600 * Convert.ToInt32(parts[0]);
             }
             catch
             {
@@ -494,7 +491,7 @@ namespace CompactPumpe
             // MM (60 * a[1])
             try
             {
-                seconds += 60 * Convert.ToInt32(tmp[1]);
+                seconds += 60 * Convert.ToInt32(parts[1]);
             }
             catch
             {
@@ -502,7 +499,7 @@ namespace CompactPumpe
             // SS
             try
             {
-                seconds += Convert.ToInt32(tmp[2]);
+                seconds += Convert.ToInt32(parts[2]);
             }
             catch
             {
