@@ -40,11 +40,10 @@ namespace AssetInstaller
         /// <summary>
         /// All errors are ignored, and one delete that throws skips the deletes after it.
         /// </summary>
-        private void ClearPath(string str)
+        private void ClearPath(string path)
         {
             try
             {
-                var path = str;
                 var pdfFile = Path.Combine(path, "DeviceManual.pdf");
                 var pdfFile2 = Path.Combine(path, "SoftwareManual.pdf");
                 var logoFile = Path.Combine(path, "Logo.png");
